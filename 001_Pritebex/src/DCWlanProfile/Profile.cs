@@ -126,6 +126,12 @@ namespace DCWlanProfile
                 case Pritebex.DCWlan.DCAuthMethod.DC_Auth_Share :
                     this.mSMField.security.authEncryption.authentication = WLANProfileMSMSecurityAuthEncryptionAuthentication.shared;                    
                     break;
+                case Pritebex.DCWlan.DCAuthMethod.DC_Auth_WPA:
+                    this.mSMField.security.authEncryption.authentication = WLANProfileMSMSecurityAuthEncryptionAuthentication.WPA;
+                    break;
+                case Pritebex.DCWlan.DCAuthMethod.DC_Auth_WPA2:
+                    this.mSMField.security.authEncryption.authentication = WLANProfileMSMSecurityAuthEncryptionAuthentication.WPA2;
+                    break;
                 case Pritebex.DCWlan.DCAuthMethod.DC_Auth_WPAPSK :
                     this.mSMField.security.authEncryption.authentication = WLANProfileMSMSecurityAuthEncryptionAuthentication.WPAPSK;                    
                     break;
@@ -505,6 +511,7 @@ namespace DCWlanProfile
             }
         }
         
+        [System.Xml.Serialization.XmlElementAttribute("protected")]
         public bool ProtectedField {
             get {
                 return this.protectedField;

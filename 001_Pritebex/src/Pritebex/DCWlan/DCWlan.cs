@@ -88,6 +88,13 @@ namespace Pritebex.DCWlan
         public string errorMsg;
 
         // Methods
+        public StringWlanError(uint code)
+        {
+            // The system's text for the code, as FormatMessage gives it.
+            this.dwWlanErrorCode = code;
+            this.errorMsg = new Win32Exception((int)code).Message;
+        }
+
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
         {
         }
