@@ -106,7 +106,7 @@ namespace DCWlanProfile
                 this.sSIDConfigField[0].nonBroadcastSpecified = value.enableBroadcast;
                 this.sSIDConfigField[0].nonBroadcast = value.enableBroadcast;
                 this.sSIDConfigField[0].SSID[0].name = value.ssid;                
-                this.connectionModeFieldSpecified = ((value.autoConnect == true) ? true : false);
+                this.connectionModeFieldSpecified = true;
                 WLANProfileConnectionMode conMode = ((value.autoConnect == true) ? WLANProfileConnectionMode.auto : WLANProfileConnectionMode.manual);
                 this.connectionModeField = conMode;                
                 this.SetAuthentication(value);
@@ -162,7 +162,7 @@ namespace DCWlanProfile
                 this.iHVField.OUIHeader.OUI[2] == 0x7F && 
                 this.iHVField.OUIHeader.type[0] == 0x00)
             {
-                if ((this.iHVField.security != null && this.iHVField.security.InnerXml.Contains("<cckm>")))
+                if ((this.iHVField.security != null && this.iHVField.security.InnerXml.Contains("<cckm")))
                 {
                     return Pritebex.DCWlan.DCAuthMethod.DC_Auth_CCKM;
                 }
