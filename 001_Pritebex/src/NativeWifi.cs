@@ -17,14 +17,80 @@ internal class NativeWifi : IDisposable
     private static Mutex m_mut;
     private static DCWlanVInterface[] m_adapters;
     private static DCAdaptersManager m_manager;
+    // Kept here so that the callback the WLAN service holds is not collected.
+    private static WLAN_NOTIFICATION_CALLBACK m_callback;
 
     static unsafe NativeWifi()
     {
         m_hWlanClient = null;
         m_numOfAdapters = 0;
-        // m_adapters is never created here, so RegisterAdapterEvents reads m_adapters.Length from
-        // a null array unless something else initialises it first.
+        // Starts empty; RegisterAdapterEvents grows it.
+        m_adapters = new DCWlanVInterface[0];
         m_mut = new Mutex();
+
+        // One handle for the process, registered for the ACM notifications that become DC events.
+        uint version, prevSource;
+        void* handle;
+        if (0 == Module1.WlanOpenHandle(WlanConst.WLAN_API_VERSION_2_0, null, &version, &handle))
+        {
+            m_hWlanClient = handle;
+            m_callback = new WLAN_NOTIFICATION_CALLBACK(OnWlanNotification);
+            Module1.WlanRegisterNotification(handle, WlanConst.WLAN_NOTIFICATION_SOURCE_ACM, 0, m_callback, null, null, &prevSource);
+        }
+    }
+
+    /// <summary>
+    /// Turns an ACM notification into a DC event for its adapter. The text is the profile name for
+    /// connection events, followed by ": Reason 0x........" when the WLAN reason code is not
+    /// success; "Reason 0x........" for a failed scan; empty otherwise.
+    /// </summary>
+    private static unsafe void OnWlanNotification(_WLAN_NOTIFICATION_DATA* data, void* context)
+    {
+        if (WlanConst.WLAN_NOTIFICATION_SOURCE_ACM != data->NotificationSource)
+            return;
+        DCEventType type;
+        switch ((_WLAN_NOTIFICATION_ACM)data->NotificationCode)
+        {
+            case _WLAN_NOTIFICATION_ACM.wlan_notification_acm_scan_complete:
+                type = DCEventType.DC_Event_Scan_Complete;
+                break;
+            case _WLAN_NOTIFICATION_ACM.wlan_notification_acm_scan_fail:
+                type = DCEventType.DC_Event_Auto_Scan_Fail;
+                break;
+            case _WLAN_NOTIFICATION_ACM.wlan_notification_acm_connection_start:
+                type = DCEventType.DC_Event_Connection_Start;
+                break;
+            case _WLAN_NOTIFICATION_ACM.wlan_notification_acm_connection_complete:
+                type = DCEventType.DC_Event_Connection_Complete;
+                break;
+            case _WLAN_NOTIFICATION_ACM.wlan_notification_acm_connection_attempt_fail:
+                type = DCEventType.DC_Event_Connection_Attempt_Fail;
+                break;
+            case _WLAN_NOTIFICATION_ACM.wlan_notification_acm_disconnected:
+                type = DCEventType.DC_Event_Disconnected;
+                break;
+            case _WLAN_NOTIFICATION_ACM.wlan_notification_acm_interface_arrival:
+                type = DCEventType.DC_Event_Adapter_Arrival;
+                break;
+            case _WLAN_NOTIFICATION_ACM.wlan_notification_acm_interface_removal:
+                type = DCEventType.DC_Event_Adapter_Removal;
+                break;
+            default:
+                return;
+        }
+        string text = "";
+        uint reason = 0;
+        if (type >= DCEventType.DC_Event_Connection_Start && type <= DCEventType.DC_Event_Disconnected && null != data->pData)
+        {
+            _WLAN_CONNECTION_NOTIFICATION_DATA* connection = (_WLAN_CONNECTION_NOTIFICATION_DATA*)data->pData;
+            text = new string(connection->strProfileName);
+            reason = connection->wlanReasonCode;
+        }
+        else if (DCEventType.DC_Event_Auto_Scan_Fail == type && sizeof(uint) <= data->dwDataSize)
+            reason = *(uint*)data->pData;
+        if (0 != reason)
+            text += (text.Length > 0 ? ": " : "") + string.Format("Reason 0x{0:x8}", reason);
+        RaiseDCEvent(data->InterfaceGuid, type, text);
     }
 
     private unsafe void internalDispose()

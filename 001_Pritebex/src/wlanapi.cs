@@ -186,10 +186,10 @@ internal static class WlanConst
     public const uint ERROR_BAD_PROFILE = 1206;
     public const uint ERROR_INVALID_STATE = 5023;
     public const uint WLAN_REASON_CODE_SUCCESS = 0;
-    public const uint WLAN_REASON_CODE_NETWORK_NOT_AVAILABLE = 0x00030001;
-    public const uint WLAN_REASON_CODE_PROFILE_NOT_COMPATIBLE = 0x00030004;
-    public const uint WLAN_REASON_CODE_SECURITY_FAILURE = 0x00050000;
-    public const uint WLAN_REASON_CODE_INVALID_PROFILE_SCHEMA = 0x00080005;
+    public const uint WLAN_REASON_CODE_NETWORK_NOT_AVAILABLE = 0x0002800b;
+    public const uint WLAN_REASON_CODE_PROFILE_NOT_COMPATIBLE = 0x00020002;
+    public const uint WLAN_REASON_CODE_SECURITY_FAILURE = 0x00038006;
+    public const uint WLAN_REASON_CODE_INVALID_PROFILE_SCHEMA = 0x00080001;
 }
 
 [StructLayout(LayoutKind.Sequential)]

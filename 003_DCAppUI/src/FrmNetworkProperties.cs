@@ -6,15 +6,10 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Windows.Threading;
-using Pritebex.DCWlan.Core;
-using Intel.Certification.Dotnet.WCUAPI;
-using DiagLib;
 using DCAppUI;
 using Microsoft.Win32;
-using DCApiHelpServiceLib;
 using Pritebex.DCWlan;
 using DCAppUI.ACUVista;
-using Intel.Certification.Dotnet.WCUCust;
 
 namespace DCAppUI
 {
@@ -23,7 +18,7 @@ namespace DCAppUI
         public const int MAX_EAPMETHODS = 50;
         public formMain _topParent;
         ACUVista.FrmNewProfile _topParent1;
-        public DCApiHelper _topparent2;
+        public DCWlanVInterface _topparent2;
         private DCProfile globalprofile;
         public DCProfile Eprofile;
         public string eapType = "";
@@ -73,7 +68,7 @@ namespace DCAppUI
             }
         }
 
-        public FrmNetworkProperties(DCApiHelper parent, DCProfile profile)
+        public FrmNetworkProperties(DCWlanVInterface parent, DCProfile profile)
         {
             InitializeComponent();
             try
@@ -90,6 +85,7 @@ namespace DCAppUI
         public DCEapType GetEapMethodType(int index)
         {
             DCEapType eaptype = 0;
+            index = index * 3;
             if ((index + 2) < eapMethodCount)
             {
                 int method = (int)Convert.ToDecimal(eapMethodInWcu[index + 1]);
@@ -762,6 +758,9 @@ namespace DCAppUI
 
             // connect to more preferred network
             tempprofile.autoSwitch = preferredCB.Checked;
+
+            // cache user data (no control here: kept as the profile has it)
+            tempprofile.saveEapUserCred = globalprofile.saveEapUserCred;
 
             // security type
             switch (securityCB.SelectedIndex)

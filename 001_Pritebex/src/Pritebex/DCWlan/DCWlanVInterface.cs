@@ -637,7 +637,7 @@ namespace Pritebex.DCWlan
 
             return pAdapter.GetProfileInfo(profileName);
         }
-        public uint Saveprofile(DCProfile name, string eapXml)
+        public uint SaveProfile(DCProfile name, string eapXml)
         {
             WlanAdapter pAdapter = m_pAdapter;
             if (null == pAdapter)
@@ -790,7 +790,7 @@ namespace Pritebex.DCWlan
         {
             return m_pAdapter.getConnectStatus();
         }
-        public uint seteapuserdata(string profileName, string xml, string pass)
+        public uint saveeapuserdata(string profileName, string xml, string pass)
         {
             return m_pAdapter.seteapuserdata(profileName, xml, pass);
         }
@@ -913,7 +913,7 @@ namespace Pritebex.DCWlan
             DCEventArgs e = new DCEventArgs(type, description);
             raise_ProcessEvent(this, e);
         }
-        public string[] ShowEAPArray()
+        public string[] EAPtyp()
         {
             WlanAdapter pAdapter = m_pAdapter;
             if (null == pAdapter)
