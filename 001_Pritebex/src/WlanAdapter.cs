@@ -548,26 +548,20 @@ internal class WlanAdapter: IDisposable
         return list;
     }
 
-    private unsafe bool FindEapMethod(string friendlyName, out _EAP_METHOD_TYPE type)
+    private bool FindEapMethod(string friendlyName, out _EAP_METHOD_TYPE type)
     {
-        _EAP_METHOD_INFO_ARRAY methods;
-        _EAP_ERROR* eapError = null;
+        string[] methods = DisplayAllEAP();
         type = new _EAP_METHOD_TYPE();
-        if (0 != Module1.EapHostPeerGetMethods(&methods, &eapError))
+        for (int i = 0; i + 2 < methods.Length; i += 3)
         {
-            if (null != eapError)
-                Module1.EapHostPeerFreeErrorMemory(eapError);
-            return false;
+            if (methods[i] == friendlyName)
+            {
+                type.eapType.type = byte.Parse(methods[i + 1]);
+                type.dwAuthorId = uint.Parse(methods[i + 2]);
+                return true;
+            }
         }
-        bool found = false;
-        for (int i = 0; i < methods.dwNumberOfMethods && !found; i++)
-        {
-            found = new string(methods.pEapMethods[i].pwszFriendlyName) == friendlyName;
-            if (found)
-                type = methods.pEapMethods[i].eaptype;
-        }
-        Module1.EapHostPeerFreeMemory((byte*)methods.pEapMethods);
-        return found;
+        return false;
     }
 
     /// <summary>
