@@ -343,28 +343,6 @@ internal static unsafe partial class Module1
         return WlanConst.ERROR_SUCCESS;
     }
 
-    internal static uint WlanGetProfileList(void* hClientHandle, Guid* pInterfaceGuid, void* pReserved, _WLAN_PROFILE_INFO_LIST** ppProfileList)
-    {
-        lock (WlanStub.Lock)
-        {
-            WlanStub.Adapter a;
-            uint error = WlanStub.Find(hClientHandle, pInterfaceGuid, out a);
-            if (error != WlanConst.ERROR_SUCCESS)
-                return error;
-            int n = a.Profiles.Count;
-            _WLAN_PROFILE_INFO_LIST* list = (_WLAN_PROFILE_INFO_LIST*)WlanStub.Alloc(sizeof(_WLAN_PROFILE_INFO_LIST) + n * sizeof(_WLAN_PROFILE_INFO));
-            list->dwNumberOfItems = (uint)n;
-            _WLAN_PROFILE_INFO* info = &list->ProfileInfo;
-            for (int i = 0; i < n; i++)
-            {
-                WlanStub.Copy(a.Profiles[i].Name, info[i].strProfileName, 256);
-                info[i].dwFlags = a.Profiles[i].Flags;
-            }
-            *ppProfileList = list;
-        }
-        return WlanConst.ERROR_SUCCESS;
-    }
-
     internal static uint WlanDeleteProfile(void* hClientHandle, Guid* pInterfaceGuid, char* strProfileName, void* pReserved)
     {
         lock (WlanStub.Lock)

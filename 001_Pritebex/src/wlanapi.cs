@@ -168,17 +168,11 @@ internal static class WlanConst
     public const uint WLAN_API_VERSION_2_0 = 2;
     public const uint WLAN_NOTIFICATION_SOURCE_NONE = 0;
     public const uint WLAN_NOTIFICATION_SOURCE_ACM = 0x00000008;
-    public const uint WLAN_NOTIFICATION_SOURCE_ALL = 0x0000ffff;
-    public const uint WLAN_PROFILE_GROUP_POLICY = 0x00000001;
     public const uint WLAN_PROFILE_USER = 0x00000002;
-    public const uint WLAN_MAX_PHY_TYPE_NUMBER = 8;
     public const uint WLAN_MAX_PHY_INDEX = 64;
-    public const uint WLAN_SET_EAPHOST_DATA_ALL_USERS = 0x00000001;
     public const uint ERROR_SUCCESS = 0;
-    public const uint ERROR_FILE_NOT_FOUND = 2;
     public const uint ERROR_ACCESS_DENIED = 5;
     public const uint ERROR_INVALID_HANDLE = 6;
-    public const uint ERROR_NOT_ENOUGH_MEMORY = 8;
     public const uint ERROR_NOT_SUPPORTED = 50;
     public const uint ERROR_INVALID_PARAMETER = 87;
     public const uint ERROR_ALREADY_EXISTS = 183;
@@ -340,22 +334,6 @@ internal struct _WLAN_AVAILABLE_NETWORK_LIST
     public uint dwNumberOfItems;
     public uint dwIndex;
     public _WLAN_AVAILABLE_NETWORK Network;
-}
-
-[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
-internal unsafe struct _WLAN_PROFILE_INFO
-{
-    public fixed char strProfileName[256];
-    public uint dwFlags;
-}
-
-// dwNumberOfItems entries follow from ProfileInfo on.
-[StructLayout(LayoutKind.Sequential)]
-internal struct _WLAN_PROFILE_INFO_LIST
-{
-    public uint dwNumberOfItems;
-    public uint dwIndex;
-    public _WLAN_PROFILE_INFO ProfileInfo;
 }
 
 [StructLayout(LayoutKind.Sequential)]
