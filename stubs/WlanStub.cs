@@ -174,6 +174,18 @@ internal static unsafe class WlanStub
         return adapter == null ? WlanConst.ERROR_NOT_FOUND : WlanConst.ERROR_SUCCESS;
     }
 
+    /// <summary>
+    /// Find, then the adapter's profile of that name: ERROR_NOT_FOUND when it has none.
+    /// </summary>
+    internal static uint FindProfile(void* hClientHandle, Guid* pInterfaceGuid, char* name, out Adapter adapter, out Profile profile)
+    {
+        profile = null;
+        uint error = Find(hClientHandle, pInterfaceGuid, out adapter);
+        if (error == WlanConst.ERROR_SUCCESS && (profile = FindProfile(adapter, name)) == null)
+            error = WlanConst.ERROR_NOT_FOUND;
+        return error;
+    }
+
     internal static Profile FindProfile(Adapter adapter, char* name)
     {
         string text = new string(name);

@@ -272,12 +272,10 @@ internal static unsafe partial class Module1
         lock (WlanStub.Lock)
         {
             WlanStub.Adapter a;
-            uint error = WlanStub.Find(hClientHandle, pInterfaceGuid, out a);
+            WlanStub.Profile profile;
+            uint error = WlanStub.FindProfile(hClientHandle, pInterfaceGuid, pConnectionParameters->strProfile, out a, out profile);
             if (error != WlanConst.ERROR_SUCCESS)
                 return error;
-            WlanStub.Profile profile = WlanStub.FindProfile(a, pConnectionParameters->strProfile);
-            if (profile == null)
-                return WlanConst.ERROR_NOT_FOUND;
             WlanStub.Connect(a, profile);
         }
         WlanStub.Flush();
@@ -303,12 +301,10 @@ internal static unsafe partial class Module1
         lock (WlanStub.Lock)
         {
             WlanStub.Adapter a;
-            uint error = WlanStub.Find(hClientHandle, pInterfaceGuid, out a);
+            WlanStub.Profile profile;
+            uint error = WlanStub.FindProfile(hClientHandle, pInterfaceGuid, strProfileName, out a, out profile);
             if (error != WlanConst.ERROR_SUCCESS)
                 return error;
-            WlanStub.Profile profile = WlanStub.FindProfile(a, strProfileName);
-            if (profile == null)
-                return WlanConst.ERROR_NOT_FOUND;
             *pstrProfileXml = WlanStub.Str(profile.Xml);
             if (pdwFlags != null)
                 *pdwFlags = profile.Flags;
@@ -348,10 +344,11 @@ internal static unsafe partial class Module1
         lock (WlanStub.Lock)
         {
             WlanStub.Adapter a;
-            uint error = WlanStub.Find(hClientHandle, pInterfaceGuid, out a);
-            if (error != WlanConst.ERROR_SUCCESS)
-                return error;
-            return a.Profiles.Remove(WlanStub.FindProfile(a, strProfileName)) ? WlanConst.ERROR_SUCCESS : WlanConst.ERROR_NOT_FOUND;
+            WlanStub.Profile profile;
+            uint error = WlanStub.FindProfile(hClientHandle, pInterfaceGuid, strProfileName, out a, out profile);
+            if (error == WlanConst.ERROR_SUCCESS)
+                a.Profiles.Remove(profile);
+            return error;
         }
     }
 
@@ -360,12 +357,10 @@ internal static unsafe partial class Module1
         lock (WlanStub.Lock)
         {
             WlanStub.Adapter a;
-            uint error = WlanStub.Find(hClientHandle, pInterfaceGuid, out a);
+            WlanStub.Profile profile;
+            uint error = WlanStub.FindProfile(hClientHandle, pInterfaceGuid, strOldProfileName, out a, out profile);
             if (error != WlanConst.ERROR_SUCCESS)
                 return error;
-            WlanStub.Profile profile = WlanStub.FindProfile(a, strOldProfileName);
-            if (profile == null)
-                return WlanConst.ERROR_NOT_FOUND;
             if (WlanStub.FindProfile(a, strNewProfileName) != null)
                 return WlanConst.ERROR_ALREADY_EXISTS;
             WlanStub.RenameProfile(profile, new string(strNewProfileName));
@@ -378,12 +373,10 @@ internal static unsafe partial class Module1
         lock (WlanStub.Lock)
         {
             WlanStub.Adapter a;
-            uint error = WlanStub.Find(hClientHandle, pInterfaceGuid, out a);
+            WlanStub.Profile profile;
+            uint error = WlanStub.FindProfile(hClientHandle, pInterfaceGuid, strProfileName, out a, out profile);
             if (error != WlanConst.ERROR_SUCCESS)
                 return error;
-            WlanStub.Profile profile = WlanStub.FindProfile(a, strProfileName);
-            if (profile == null)
-                return WlanConst.ERROR_NOT_FOUND;
             if (dwPosition >= a.Profiles.Count)
                 return WlanConst.ERROR_INVALID_PARAMETER;
             a.Profiles.Remove(profile);
@@ -397,12 +390,10 @@ internal static unsafe partial class Module1
         lock (WlanStub.Lock)
         {
             WlanStub.Adapter a;
-            uint error = WlanStub.Find(hClientHandle, pInterfaceGuid, out a);
+            WlanStub.Profile profile;
+            uint error = WlanStub.FindProfile(hClientHandle, pInterfaceGuid, strProfileName, out a, out profile);
             if (error != WlanConst.ERROR_SUCCESS)
                 return error;
-            WlanStub.Profile profile = WlanStub.FindProfile(a, strProfileName);
-            if (profile == null)
-                return WlanConst.ERROR_NOT_FOUND;
             profile.EapUserData = strEapXmlUserData == null || *strEapXmlUserData == '\0' ? null : new string(strEapXmlUserData);
         }
         return WlanConst.ERROR_SUCCESS;
