@@ -84,6 +84,20 @@ namespace Tests
         }
 
         [Fact]
+        public void ProfilesGoToTheAdapterThatSavesThem()
+        {
+            DCWlanVInterface first = Open(Adapter1, "adapter | " + Guid2 + " | desc=Vendor Wireless B | phys=ofdm | ihv=no");
+            DCWlanVInterface second = new DCWlanVInterface(new Guid(Guid2));
+            second.CreateProfile(Profile("Made", DCAuthMethod.DC_Auth_Open, DCEncryptionMethod.DC_Encrypt_None, null));
+            Assert.Equal(0u, second.SaveProfile(Profile("Saved", DCAuthMethod.DC_Auth_Open, DCEncryptionMethod.DC_Encrypt_None, null), ""));
+            foreach (string name in new[] { "Made", "Saved" })
+            {
+                Assert.Equal(name, second.GetProfile(name).ssid);
+                Assert.Equal(1168, Code(() => first.GetProfile(name)));
+            }
+        }
+
+        [Fact]
         public void ScanListsTheNetworksAndSkipsWithTheSoftwareRadioOff()
         {
             DCWlanVInterface api = Open(Adapter1, HomeNet, Peers);
@@ -100,13 +114,11 @@ namespace Tests
             Assert.Equal(6u, home.channel);
             Assert.Equal(DCAuthMethod.DC_Auth_WPA2PSK, home.authentication);
             Assert.Equal(DCEncryptionMethod.DC_Encrypt_AES, home.encryption);
-            Assert.True(home.securityEnabled);
-            Assert.Equal(DCNetworkType.DC_Infrastructure, home.type);
+            Assert.True(home.wpa);
             DCNetwork peers = networks.Single(n => n.ssid.ssidStr == "Peers");
-            Assert.Equal(DCNetworkType.DC_AdHoc, peers.type);
             Assert.Equal(DCAuthMethod.DC_Auth_Open, peers.authentication);
             Assert.Equal(DCEncryptionMethod.DC_Encrypt_None, peers.encryption);
-            Assert.False(peers.securityEnabled);
+            Assert.False(peers.wpa);
 
             api.SetSoftwareRadioState(0, DCRadioState.DC_Radio_Off);
             events.Clear();
@@ -270,8 +282,10 @@ namespace Tests
                 "network | N6 | bssid=00-00-00-00-00-03 | quality=50 | freq=2437000 | rates=6,54,130 | auth=open | cipher=none",
                 "network | A36 | bssid=00-00-00-00-00-04 | quality=50 | freq=5180000 | rates=6,54 | auth=open | cipher=none",
                 "network | N149 | bssid=00-00-00-00-00-05 | quality=50 | freq=5745000 | rates=6,54,300 | auth=open | cipher=none");
+            DCNetwork[] networks = api.GetNetworkList();
             Assert.Equal(new[] { "B1 DC_DOT11B 1", "G14 DC_DOT11G 14", "N6 DC_DOT11N 6", "A36 DC_DOT11A 36", "N149 DC_DOT11N 149" },
-                api.GetNetworkList().Select(n => n.ssid.ssidStr + " " + n.band + " " + n.channel));
+                networks.Select(n => n.ssid.ssidStr + " " + n.band + " " + n.channel));
+            Assert.Equal(new[] { "N6", "N149" }, networks.Where(n => n.dot11n).Select(n => n.ssid.ssidStr));
         }
 
         [Fact]

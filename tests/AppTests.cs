@@ -282,18 +282,29 @@ public class AppTests
         });
     }
 
-    static void Advanced(formMain main, string user, bool delete)
+    // Through New profile (name and SSID newProfile, WPA2-Enterprise) or through Properties.
+    static void Advanced(formMain main, string user, bool delete, string newProfile = null)
     {
-        Drive(() => Click(main, "propertiesBtn"),
-            f => { Find<TabControl>(f, "propertiesTabControl").SelectedIndex = 1; Click(f, "Advancedbutton1"); Click(f, "okBtn"); },
-            f =>
-            {
-                Find<TextBox>(f, "userTB").Text = user;
-                Find<TextBox>(f, "passwordTB").Text = "pw";
-                Find<CheckBox>(f, "deleteCB").Checked = delete;
-                Find<ComboBox>(f, "authModeCB").SelectedItem = "user";
-                Click(f, "okBtn");
-            });
+        List<Action<Form>> steps = new List<Action<Form>>();
+        if (newProfile != null)
+            steps.Add(f => { Find<TextBox>(f, "nameTB").Text = newProfile; Find<TextBox>(f, "ssidTB").Text = newProfile; Click(f, "okBtn"); });
+        steps.Add(f =>
+        {
+            if (newProfile != null)
+                Find<ComboBox>(f, "securityCB").SelectedIndex = 2;
+            Find<TabControl>(f, "propertiesTabControl").SelectedIndex = 1;
+            Click(f, "Advancedbutton1");
+            Click(f, "okBtn");
+        });
+        steps.Add(f =>
+        {
+            Find<TextBox>(f, "userTB").Text = user;
+            Find<TextBox>(f, "passwordTB").Text = "pw";
+            Find<CheckBox>(f, "deleteCB").Checked = delete;
+            Find<ComboBox>(f, "authModeCB").SelectedItem = "user";
+            Click(f, "okBtn");
+        });
+        Drive(() => Click(main, newProfile == null ? "propertiesBtn" : "newProfileBtn"), steps.ToArray());
     }
 
     [Fact]
@@ -302,11 +313,10 @@ public class AppTests
         AppUi.Run(() =>
         {
             formMain main = NewWorld();
-            main.Api.ImportProfile(Xml("CorpNet", "WPA2", "AES", OneX(21, 311)), true);
-            Select(main, "CorpNet");
-            Advanced(main, "alice", false);
+            Advanced(main, "alice", false, "CorpNet");
             Assert.Equal("alice user", main.Api.getEapUserName("CorpNet") + " " + main.Api.GetProfileInfo("CorpNet").authMode);
-            // The second method in the list (EAP-TTLS), with the user mode kept and "delete" ticked.
+            // The first method in the list (PEAP), with the user mode kept and "delete" ticked.
+            Select(main, "CorpNet");
             Advanced(main, "", true);
             Assert.Equal("", main.Api.getEapUserName("CorpNet"));
         });

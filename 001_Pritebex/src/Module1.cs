@@ -34,13 +34,12 @@ internal static unsafe partial class Module1
         words[3] = 15;
     }
 
-    // The WLAN handle and the interface (the first adapter, as the default adapter) that
-    // SyncProfile writes to.
+    // The WLAN handle, and the interface that SyncProfile writes to: the saving adapter's.
     private static void* profileClient;
-    private static Guid profileIntf;
+    internal static Guid profileIntf;
 
     /// <summary>
-    /// Opens the profile helper's WLAN handle once and takes the first adapter's interface.
+    /// Opens the profile helper's WLAN handle once.
     /// </summary>
     internal static void InitProfileHelper()
     {
@@ -50,13 +49,6 @@ internal static unsafe partial class Module1
             void* handle;
             if (0 == WlanOpenHandle(WlanConst.WLAN_API_VERSION_2_0, null, &version, &handle))
                 profileClient = handle;
-        }
-        _WLAN_INTERFACE_INFO_LIST* list;
-        if (null != profileClient && 0 == WlanEnumInterfaces(profileClient, null, &list))
-        {
-            if (0 < list->dwNumberOfItems)
-                profileIntf = list->InterfaceInfo.InterfaceGuid;
-            WlanFreeMemory(list);
         }
     }
 

@@ -91,6 +91,7 @@ internal class WlanAdapter: IDisposable
     { 
         // The profile helper is initialised before each sync so that SyncProfile has its state
         // ready.
+        Module1.profileIntf = m_intfGuid;
         Module1.InitProfileHelper();            
         uint errorCode = Module1.SyncProfile(dcProfile, 1, EapXml);
         if (0 == errorCode)
@@ -306,15 +307,15 @@ internal class WlanAdapter: IDisposable
             network.band = FromFrequencyToBand(bss->ulChCenterFrequency, network.rates_mbps);
             // The centre frequency is in kHz; the channel conversion takes MHz.
             network.channel = ConvertGHztoCh(bss->ulChCenterFrequency / 1000, network.band);
-            network.type = bss->dot11BssType == _DOT11_BSS_TYPE.dot11_BSS_type_independent ? DCNetworkType.DC_AdHoc : DCNetworkType.DC_Infrastructure;
+            network.dot11n = network.band == DCWirelessBand.DC_DOT11N;
 
             _WLAN_AVAILABLE_NETWORK* available = &networks->Network;
             for (uint n = 0; n < networks->dwNumberOfItems; ++n, ++available)
             {
                 if (SsidString(&available->dot11Ssid) == network.ssid.ssidStr)
                 {
-                    network.securityEnabled = 0 != available->bSecurityEnabled;
                     network.authentication = ToDCAuth(available->dot11DefaultAuthAlgorithm);
+                    network.wpa = network.authentication >= DCAuthMethod.DC_Auth_WPA && network.authentication <= DCAuthMethod.DC_Auth_WPA2PSK;
                     network.encryption = ToDCEncryption(available->dot11DefaultCipherAlgorithm);
                     break;
                 }
@@ -477,6 +478,7 @@ internal class WlanAdapter: IDisposable
 
     public uint CreateNewProfile(DCProfile profile)
     {
+        Module1.profileIntf = m_intfGuid;
         Module1.InitProfileHelper();
         return Module1.SyncProfile(profile, 0, null);
     }

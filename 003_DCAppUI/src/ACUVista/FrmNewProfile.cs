@@ -26,6 +26,8 @@ namespace DCAppUI.ACUVista
             profile.networkType = netTypeCB.SelectedIndex == 1 ? DCNetworkType.DC_AdHoc : DCNetworkType.DC_Infrastructure;
             profile.authentication = DCAuthMethod.DC_Auth_Open;
             profile.encryption = DCEncryptionMethod.DC_Encrypt_None;
+            // The WLAN profile schema's default for cacheUserData.
+            profile.saveEapUserCred = true;
             // The dialog returns Retry when the key was refused; it opens again.
             DialogResult result = DialogResult.Retry;
             while (result == DialogResult.Retry)
