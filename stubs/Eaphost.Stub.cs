@@ -26,7 +26,7 @@ internal static unsafe partial class Module1
                 WlanStub.Eap eap = WlanStub.Eaps[i];
                 info[i].eaptype.eapType.type = eap.Type;
                 info[i].eaptype.dwAuthorId = eap.Author;
-                info[i].pwszFriendlyName = info[i].pwszAuthorName = name;
+                info[i].pwszFriendlyName = name;
                 WlanStub.Copy(eap.Name, name, eap.Name.Length + 1);
                 name += eap.Name.Length + 1;
             }

@@ -15,7 +15,7 @@ internal static unsafe class WlanStub
     {
         public string Ssid, Auth, Cipher, Key;
         public byte[] Bssid;
-        public int Quality, Rssi, Peers;
+        public int Quality, Peers;
         public uint Freq;
         public double[] Rates;
         public bool Adhoc;
@@ -23,7 +23,7 @@ internal static unsafe class WlanStub
 
     internal class Profile
     {
-        public string Name, Xml, Ssid, Auth, Cipher, Key, EapUserData;
+        public string Name, Xml, Ssid, Auth, Cipher, Key;
         public bool Adhoc;
         public uint Flags;
     }
@@ -133,7 +133,6 @@ internal static unsafe class WlanStub
                     Ssid = name,
                     Bssid = Array.ConvertAll(Get(v, "bssid", "00-00-00-00-00-00").Split('-'), b => Convert.ToByte(b, 16)),
                     Quality = int.Parse(Get(v, "quality", "0")),
-                    Rssi = int.Parse(Get(v, "rssi", "0")),
                     Freq = uint.Parse(Get(v, "freq", "2412000")),
                     Rates = Array.ConvertAll(Get(v, "rates", "").Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries), r => double.Parse(r, CultureInfo.InvariantCulture)),
                     Auth = Get(v, "auth", "open"),
@@ -240,10 +239,9 @@ internal static unsafe class WlanStub
     }
 
     /// <summary>
-    /// Connects the adapter through the profile, sending the connection notifications; returns
-    /// the reason code.
+    /// Connects the adapter through the profile, sending the connection notifications.
     /// </summary>
-    internal static uint Connect(Adapter adapter, Profile profile)
+    internal static void Connect(Adapter adapter, Profile profile)
     {
         Disconnect(adapter);
         NotifyConnection(adapter, _WLAN_NOTIFICATION_ACM.wlan_notification_acm_connection_start, profile, WlanConst.WLAN_REASON_CODE_SUCCESS);
@@ -263,7 +261,6 @@ internal static unsafe class WlanStub
         else
             NotifyConnection(adapter, _WLAN_NOTIFICATION_ACM.wlan_notification_acm_connection_attempt_fail, profile, reason);
         NotifyConnection(adapter, _WLAN_NOTIFICATION_ACM.wlan_notification_acm_connection_complete, profile, reason);
-        return reason;
     }
 
     internal static void Disconnect(Adapter adapter)
@@ -285,11 +282,7 @@ internal static unsafe class WlanStub
     {
         int size = sizeof(_WLAN_CONNECTION_NOTIFICATION_DATA);
         _WLAN_CONNECTION_NOTIFICATION_DATA* data = (_WLAN_CONNECTION_NOTIFICATION_DATA*)Alloc(size);
-        data->wlanConnectionMode = _WLAN_CONNECTION_MODE.wlan_connection_mode_profile;
         Copy(profile.Name, data->strProfileName, 256);
-        SetSsid(&data->dot11Ssid, profile.Ssid);
-        data->dot11BssType = BssType(profile.Adhoc);
-        data->bSecurityEnabled = Secure(profile.Auth, profile.Cipher) ? 1 : 0;
         data->wlanReasonCode = reason;
         Notify(adapter, code, data, size);
     }
@@ -355,16 +348,6 @@ internal static unsafe class WlanStub
             ssid->ucSSID[i] = bytes[i];
     }
 
-    internal static string Ssid(_DOT11_SSID* ssid)
-    {
-        return new string((sbyte*)ssid->ucSSID, 0, (int)Math.Min(ssid->uSSIDLength, 32), Encoding.UTF8);
-    }
-
-    internal static _DOT11_BSS_TYPE BssType(bool adhoc)
-    {
-        return adhoc ? _DOT11_BSS_TYPE.dot11_BSS_type_independent : _DOT11_BSS_TYPE.dot11_BSS_type_infrastructure;
-    }
-
     internal static _DOT11_PHY_TYPE Phy(Network network)
     {
         if (Array.Exists(network.Rates, r => r > 54))
@@ -374,20 +357,10 @@ internal static unsafe class WlanStub
         return Array.Exists(network.Rates, r => r > 11) ? _DOT11_PHY_TYPE.dot11_phy_type_erp : _DOT11_PHY_TYPE.dot11_phy_type_hrdsss;
     }
 
-    internal static uint PhyIndex(Adapter adapter, Network network)
-    {
-        return (uint)Math.Max(0, Array.IndexOf(adapter.Phys, Phy(network)));
-    }
-
     internal static uint Channel(Network network)
     {
         uint mhz = network.Freq / 1000;
         return mhz == 2484 ? 14 : mhz < 5000 ? (mhz - 2407) / 5 : (mhz - 5000) / 5;
-    }
-
-    internal static bool Secure(string auth, string cipher)
-    {
-        return !Same(auth, "open") || !Same(cipher, "none");
     }
 
     internal static bool OneX(string auth)

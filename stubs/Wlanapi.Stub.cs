@@ -60,8 +60,6 @@ internal static unsafe partial class Module1
             if (error != WlanConst.ERROR_SUCCESS)
                 return error;
             _WLAN_INTERFACE_CAPABILITY* capability = (_WLAN_INTERFACE_CAPABILITY*)WlanStub.Alloc(sizeof(_WLAN_INTERFACE_CAPABILITY));
-            capability->interfaceType = 1; // wlan_interface_type_native_802_11
-            capability->dwMaxDesiredSsidListSize = 1;
             capability->dwNumberOfSupportedPhys = (uint)a.Phys.Length;
             for (int i = 0; i < a.Phys.Length; i++)
                 capability->dot11PhyTypes[i] = (uint)a.Phys[i];
@@ -89,7 +87,6 @@ internal static unsafe partial class Module1
                     _WLAN_PHY_RADIO_STATE* phy = &radio->PhyRadioState;
                     for (int i = 0; i < a.Phys.Length; i++)
                     {
-                        phy[i].dwPhyIndex = (uint)i;
                         phy[i].dot11SoftwareRadioState = a.SwRadio[i] ? _DOT11_RADIO_STATE.dot11_radio_state_on : _DOT11_RADIO_STATE.dot11_radio_state_off;
                         phy[i].dot11HardwareRadioState = a.HwRadio ? _DOT11_RADIO_STATE.dot11_radio_state_on : _DOT11_RADIO_STATE.dot11_radio_state_off;
                     }
@@ -104,24 +101,12 @@ internal static unsafe partial class Module1
                         return WlanConst.ERROR_INVALID_STATE;
                     WlanStub.Profile profile = a.ConnectedProfile;
                     _WLAN_CONNECTION_ATTRIBUTES* connection = (_WLAN_CONNECTION_ATTRIBUTES*)WlanStub.Alloc(size = sizeof(_WLAN_CONNECTION_ATTRIBUTES));
-                    connection->isState = a.State;
-                    connection->wlanConnectionMode = _WLAN_CONNECTION_MODE.wlan_connection_mode_profile;
                     WlanStub.Copy(profile.Name, connection->strProfileName, 256);
                     _WLAN_ASSOCIATION_ATTRIBUTES* association = &connection->wlanAssociationAttributes;
                     WlanStub.SetSsid(&association->dot11Ssid, network.Ssid);
-                    association->dot11BssType = WlanStub.BssType(network.Adhoc);
                     for (int i = 0; i < 6; i++)
                         association->dot11Bssid[i] = network.Bssid[i];
                     association->dot11PhyType = WlanStub.Phy(network);
-                    association->uDot11PhyIndex = WlanStub.PhyIndex(a, network);
-                    association->wlanSignalQuality = (uint)network.Quality;
-                    foreach (double rate in network.Rates)
-                        association->ulRxRate = association->ulTxRate = Math.Max(association->ulRxRate, (uint)(rate * 1000));
-                    _WLAN_SECURITY_ATTRIBUTES* security = &connection->wlanSecurityAttributes;
-                    security->bSecurityEnabled = WlanStub.Secure(profile.Auth, profile.Cipher) ? 1 : 0;
-                    security->bOneXEnabled = WlanStub.OneX(profile.Auth) ? 1 : 0;
-                    security->dot11AuthAlgorithm = WlanStub.AuthAlgorithm(profile.Auth);
-                    security->dot11CipherAlgorithm = WlanStub.CipherAlgorithm(profile.Cipher);
                     data = connection;
                     break;
                 case _WLAN_INTF_OPCODE.wlan_intf_opcode_channel_number:
@@ -139,8 +124,6 @@ internal static unsafe partial class Module1
             }
             *pdwDataSize = (uint)size;
             *ppData = data;
-            if (pWlanOpcodeValueType != null)
-                *pWlanOpcodeValueType = _WLAN_OPCODE_VALUE_TYPE.wlan_opcode_value_type_set_by_user;
         }
         return WlanConst.ERROR_SUCCESS;
     }
@@ -200,28 +183,17 @@ internal static unsafe partial class Module1
             uint error = WlanStub.Find(hClientHandle, pInterfaceGuid, out a);
             if (error != WlanConst.ERROR_SUCCESS)
                 return error;
-            string ssid = pDot11Ssid == null ? null : WlanStub.Ssid(pDot11Ssid);
-            WlanStub.Network[] networks = a.RadioOn ? WlanStub.Networks.FindAll(n => (ssid == null || n.Ssid == ssid) && (dot11BssType == _DOT11_BSS_TYPE.dot11_BSS_type_any || WlanStub.BssType(n.Adhoc) == dot11BssType)).ToArray() : new WlanStub.Network[0];
-            int size = sizeof(_WLAN_BSS_LIST) + networks.Length * sizeof(_WLAN_BSS_ENTRY);
-            _WLAN_BSS_LIST* list = (_WLAN_BSS_LIST*)WlanStub.Alloc(size);
-            list->dwTotalSize = (uint)size;
+            WlanStub.Network[] networks = a.RadioOn ? WlanStub.Networks.ToArray() : new WlanStub.Network[0];
+            _WLAN_BSS_LIST* list = (_WLAN_BSS_LIST*)WlanStub.Alloc(sizeof(_WLAN_BSS_LIST) + networks.Length * sizeof(_WLAN_BSS_ENTRY));
             list->dwNumberOfItems = (uint)networks.Length;
             _WLAN_BSS_ENTRY* entry = &list->wlanBssEntries;
             for (int i = 0; i < networks.Length; i++, entry++)
             {
                 WlanStub.Network n = networks[i];
                 WlanStub.SetSsid(&entry->dot11Ssid, n.Ssid);
-                entry->uPhyId = WlanStub.PhyIndex(a, n);
                 for (int b = 0; b < 6; b++)
                     entry->dot11Bssid[b] = n.Bssid[b];
-                entry->dot11BssType = WlanStub.BssType(n.Adhoc);
-                entry->dot11BssPhyType = WlanStub.Phy(n);
-                entry->lRssi = n.Rssi;
                 entry->uLinkQuality = (uint)n.Quality;
-                entry->bInRegDomain = 1;
-                entry->usBeaconPeriod = 100;
-                // ESS or IBSS, and privacy for a secured network.
-                entry->usCapabilityInformation = (ushort)((n.Adhoc ? 0x2 : 0x1) | (WlanStub.Secure(n.Auth, n.Cipher) ? 0x10 : 0));
                 entry->ulChCenterFrequency = n.Freq;
                 entry->wlanRateSet.uRateSetLength = (uint)(n.Rates.Length * 2);
                 for (int r = 0; r < n.Rates.Length; r++)
@@ -247,20 +219,9 @@ internal static unsafe partial class Module1
             for (int i = 0; i < networks.Length; i++, entry++)
             {
                 WlanStub.Network n = networks[i];
-                WlanStub.Profile profile = a.Profiles.Find(p => p.Ssid == n.Ssid);
-                WlanStub.Copy(profile == null ? "" : profile.Name, entry->strProfileName, 256);
                 WlanStub.SetSsid(&entry->dot11Ssid, n.Ssid);
-                entry->dot11BssType = WlanStub.BssType(n.Adhoc);
-                entry->uNumberOfBssids = 1;
-                entry->bNetworkConnectable = 1;
-                entry->uNumberOfPhyTypes = 1;
-                entry->dot11PhyTypes[0] = (uint)WlanStub.Phy(n);
-                entry->wlanSignalQuality = (uint)n.Quality;
-                entry->bSecurityEnabled = WlanStub.Secure(n.Auth, n.Cipher) ? 1 : 0;
                 entry->dot11DefaultAuthAlgorithm = WlanStub.AuthAlgorithm(n.Auth);
                 entry->dot11DefaultCipherAlgorithm = WlanStub.CipherAlgorithm(n.Cipher);
-                // WLAN_AVAILABLE_NETWORK_CONNECTED, WLAN_AVAILABLE_NETWORK_HAS_PROFILE
-                entry->dwFlags = (a.Connected == n ? 1u : 0) | (profile != null ? 2u : 0);
             }
             *ppAvailableNetworkList = list;
         }
@@ -308,9 +269,6 @@ internal static unsafe partial class Module1
             *pstrProfileXml = WlanStub.Str(profile.Xml);
             if (pdwFlags != null)
                 *pdwFlags = profile.Flags;
-            // WLAN_READ_ACCESS | WLAN_EXECUTE_ACCESS | WLAN_WRITE_ACCESS
-            if (pdwGrantedAccess != null)
-                *pdwGrantedAccess = 0x7;
         }
         return WlanConst.ERROR_SUCCESS;
     }
@@ -324,7 +282,6 @@ internal static unsafe partial class Module1
             if (error != WlanConst.ERROR_SUCCESS)
                 return error;
             WlanStub.Profile profile = WlanStub.ParseProfile(new string(strProfileXml));
-            *pdwReasonCode = profile == null ? WlanConst.WLAN_REASON_CODE_INVALID_PROFILE_SCHEMA : WlanConst.WLAN_REASON_CODE_SUCCESS;
             if (profile == null)
                 return WlanConst.ERROR_BAD_PROFILE;
             profile.Flags = dwFlags;
@@ -391,12 +348,9 @@ internal static unsafe partial class Module1
         {
             WlanStub.Adapter a;
             WlanStub.Profile profile;
-            uint error = WlanStub.FindProfile(hClientHandle, pInterfaceGuid, strProfileName, out a, out profile);
-            if (error != WlanConst.ERROR_SUCCESS)
-                return error;
-            profile.EapUserData = strEapXmlUserData == null || *strEapXmlUserData == '\0' ? null : new string(strEapXmlUserData);
+            // Nothing here reads the user data back: only the profile is checked.
+            return WlanStub.FindProfile(hClientHandle, pInterfaceGuid, strProfileName, out a, out profile);
         }
-        return WlanConst.ERROR_SUCCESS;
     }
 
     internal static uint WlanRegisterNotification(void* hClientHandle, uint dwNotifSource, int bIgnoreDuplicate, WLAN_NOTIFICATION_CALLBACK funcCallback, void* pCallbackContext, void* pReserved, uint* pdwPrevNotifSource)
@@ -406,10 +360,8 @@ internal static unsafe partial class Module1
             WlanStub.Client client;
             if (!WlanStub.Clients.TryGetValue((IntPtr)hClientHandle, out client))
                 return WlanConst.ERROR_INVALID_HANDLE;
-            if (pdwPrevNotifSource != null)
-                *pdwPrevNotifSource = client.Source;
             client.Source = dwNotifSource;
-            client.Callback = dwNotifSource == WlanConst.WLAN_NOTIFICATION_SOURCE_NONE ? null : funcCallback;
+            client.Callback = funcCallback;
             client.Context = (IntPtr)pCallbackContext;
         }
         return WlanConst.ERROR_SUCCESS;
@@ -421,7 +373,6 @@ internal static unsafe partial class Module1
         lock (WlanStub.Lock)
         {
             WlanStub.Load(false);
-            *pWlanReasonCode = WlanConst.WLAN_REASON_CODE_SUCCESS;
             Guid guid = *pInterfaceGuid;
             WlanStub.Adapter a = WlanStub.Adapters.Find(x => x.Guid == guid);
             return a != null && WlanStub.FindProfile(a, wstrProfileName) != null ? WlanConst.ERROR_SUCCESS : WlanConst.ERROR_NOT_FOUND;
@@ -470,8 +421,6 @@ internal static unsafe partial class Module1
                     return WlanConst.ERROR_NOT_SUPPORTED;
             }
             *(uint*)pOutBuffer = answer;
-            if (pdwBytesReturned != null)
-                *pdwBytesReturned = sizeof(uint);
         }
         return WlanConst.ERROR_SUCCESS;
     }

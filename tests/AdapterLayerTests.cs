@@ -22,9 +22,9 @@ namespace Tests
         const string Guid1 = "6b29fc40-ca47-1067-b31d-00dd010662da";
         const string Guid2 = "7c3a0d51-db58-2178-c42e-11ee121773eb";
         const string Adapter1 = "adapter | {" + Guid1 + "} | desc=Vendor Wireless A | phys=hrdsss,erp,ofdm | ihv=yes";
-        const string HomeNet = "network | HomeNet | bssid=00-1a-2b-3c-4d-5e | quality=90 | rssi=-45 | freq=2437000 | rates=1,2,11,6,12,24,54 | auth=WPA2PSK | cipher=AES | type=infrastructure | key=secret123";
-        const string CorpNet = "network | CorpNet | bssid=00-1a-2b-3c-4d-60 | quality=50 | rssi=-70 | freq=5180000 | rates=6,12,24,54 | auth=WPA2 | cipher=AES | type=infrastructure | key=";
-        const string Peers = "network | Peers | bssid=02-00-00-00-00-01 | quality=30 | rssi=-80 | freq=2412000 | rates=1,2,11 | auth=open | cipher=none | type=adhoc | key= | peers=2";
+        const string HomeNet = "network | HomeNet | bssid=00-1a-2b-3c-4d-5e | quality=90 | freq=2437000 | rates=1,2,11,6,12,24,54 | auth=WPA2PSK | cipher=AES | type=infrastructure | key=secret123";
+        const string CorpNet = "network | CorpNet | bssid=00-1a-2b-3c-4d-60 | quality=50 | freq=5180000 | rates=6,12,24,54 | auth=WPA2 | cipher=AES | type=infrastructure | key=";
+        const string Peers = "network | Peers | bssid=02-00-00-00-00-01 | quality=30 | freq=2412000 | rates=1,2,11 | auth=open | cipher=none | type=adhoc | key= | peers=2";
         const string Peap = "eap | Microsoft: Protected EAP (PEAP) | type=25 | author=0";
         const string Ttls = "eap | EAP-TTLS | type=21 | author=311";
 
@@ -265,15 +265,6 @@ namespace Tests
         }
 
         [Fact]
-        public void WepKeyIsKeptInTheRegistry()
-        {
-            DCWlanVInterface api = Open(Adapter1);
-            Assert.Equal(0u, api.SaveProfile(Profile("WepReg", DCAuthMethod.DC_Auth_Open, DCEncryptionMethod.DC_Encrypt_WEP104, "abcde"), ""));
-            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\Pritebex\DCWlan\Profiles\WepReg"))
-                Assert.Equal("abcde", key.GetValue("WepKey"));
-        }
-
-        [Fact]
         public void ChannelAndBandComeFromFrequencyAndRates()
         {
             DCWlanVInterface api = Open(Adapter1,
@@ -302,6 +293,8 @@ namespace Tests
             DCProfile wepBack = api.GetProfile("WepNet");
             Assert.Equal(new object[] { DCEncryptionMethod.DC_Encrypt_WEP104, "abcde", "2" }, new object[] { wepBack.encryption, wepBack.WPA2PSK, wepBack.keyIndex });
             Assert.Contains("<keyType>networkKey</keyType>", api.ExportProfile("WepNet"));
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\Pritebex\DCWlan\Profiles\WepNet"))
+                Assert.Equal("abcde", key.GetValue("WepKey"));
             Assert.Equal("secret123", api.GetProfile("PskNet").WPA2PSK);
             Assert.Contains("<keyType>passPhrase</keyType>", api.ExportProfile("PskNet"));
             Assert.DoesNotContain("sharedKey", api.ExportProfile("OpenNet"));

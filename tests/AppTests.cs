@@ -61,10 +61,10 @@ internal static class AppUi
 public class AppTests
 {
     const string Networks =
-        "network | OpenNet | bssid=00-1a-2b-00-00-01 | quality=60 | rssi=-60 | freq=2412000 | rates=1,2,11,54 | auth=open | cipher=none | type=infrastructure | key=\n"
-        + "network | WepNet | bssid=00-1a-2b-00-00-02 | quality=40 | rssi=-70 | freq=2437000 | rates=1,2,11,54 | auth=open | cipher=WEP | type=infrastructure | key=abcde\n"
-        + "network | HomeNet | bssid=00-1a-2b-00-00-03 | quality=100 | rssi=-40 | freq=5180000 | rates=6,12,24,54 | auth=WPA2PSK | cipher=AES | type=infrastructure | key=secret123\n"
-        + "network | CorpNet | bssid=00-1a-2b-00-00-04 | quality=80 | rssi=-50 | freq=2462000 | rates=1,2,11,54 | auth=WPA2 | cipher=AES | type=infrastructure | key=\n"
+        "network | OpenNet | bssid=00-1a-2b-00-00-01 | quality=60 | freq=2412000 | rates=1,2,11,54 | auth=open | cipher=none | type=infrastructure | key=\n"
+        + "network | WepNet | bssid=00-1a-2b-00-00-02 | quality=40 | freq=2437000 | rates=1,2,11,54 | auth=open | cipher=WEP | type=infrastructure | key=abcde\n"
+        + "network | HomeNet | bssid=00-1a-2b-00-00-03 | quality=100 | freq=5180000 | rates=6,12,24,54 | auth=WPA2PSK | cipher=AES | type=infrastructure | key=secret123\n"
+        + "network | CorpNet | bssid=00-1a-2b-00-00-04 | quality=80 | freq=2462000 | rates=1,2,11,54 | auth=WPA2 | cipher=AES | type=infrastructure | key=\n"
         + "eap | Microsoft: Protected EAP (PEAP) | type=25 | author=0\neap | EAP-TTLS | type=21 | author=311\n"
         + "eap | Cisco: LEAP | type=17 | author=9\neap | Cisco: EAP-FAST | type=43 | author=9\n";
 
@@ -86,28 +86,13 @@ public class AppTests
 
     static string Xml(string ssid, string auth, string enc, string security, string ihv = "")
     {
-        return "<?xml version=\"1.0\"?><WLANProfile xmlns=\"http://www.microsoft.com/networking/WLAN/profile/v1\">"
-            + "<name>" + ssid + "</name><SSIDConfig><SSID><name>" + ssid + "</name></SSID></SSIDConfig>"
-            + "<connectionType>ESS</connectionType><connectionMode>auto</connectionMode><MSM><security><authEncryption><authentication>"
-            + auth + "</authentication><encryption>" + enc + "</encryption>" + (auth == "WPA2" ? "<useOneX>true</useOneX>" : "")
-            + "</authEncryption>" + security + "</security></MSM>" + ihv + "</WLANProfile>";
+        return ProfileXmlTests.ProfileXml(ssid, "ESS", "<connectionMode>auto</connectionMode>", auth, enc, security, ihv);
     }
 
     static string Key(string type, string key)
     {
         return "<sharedKey><keyType>" + type + "</keyType><protected>false</protected><keyMaterial>" + key + "</keyMaterial></sharedKey>";
     }
-
-    static string OneX(int type, int author)
-    {
-        return "<OneX xmlns=\"http://www.microsoft.com/networking/OneX/v1\"><cacheUserData>true</cacheUserData><EAPConfig>"
-            + "<EapHostConfig xmlns=\"http://www.microsoft.com/provisioning/EapHostConfig\"><EapMethod>"
-            + "<Type xmlns=\"http://www.microsoft.com/provisioning/EapCommon\">" + type + "</Type>"
-            + "<AuthorId xmlns=\"http://www.microsoft.com/provisioning/EapCommon\">" + author + "</AuthorId>"
-            + "</EapMethod></EapHostConfig></EAPConfig></OneX>";
-    }
-
-    const string Cckm = "<IHV><OUIHeader><OUI>00037F</OUI><type>00</type></OUIHeader><security><cckm>enabled</cckm></security></IHV>";
 
     static T Find<T>(Control form, string name) where T : Control
     {
@@ -218,10 +203,10 @@ public class AppTests
         yield return new object[] { "HomeNet", Xml("HomeNet", "WPA2PSK", "AES", Key("passPhrase", "secret123")), "1 AES - - " + Mask,
             (Action<Form>)(f => Find<TextBox>(f, "passwordValTB").Text = "newsecret1"),
             (Action<DCProfile>)(p => Assert.Equal("newsecret1", p.WPA2PSK)) };
-        yield return new object[] { "CorpNet", Xml("CorpNet", "WPA2", "AES", OneX(25, 0)), "2 AES - Microsoft: Protected EAP (PEAP) -",
+        yield return new object[] { "CorpNet", Xml("CorpNet", "WPA2", "AES", ProfileXmlTests.Eap(25, 0)), "2 AES - Microsoft: Protected EAP (PEAP) -",
             (Action<Form>)(f => Find<ComboBox>(f, "enterpriseCB").SelectedIndex = 2),
             (Action<DCProfile>)(p => Assert.Equal("17/9 False", p.eapType + "/" + p.eapAuthorId + " " + p.athConnParamsCCKM)) };
-        yield return new object[] { "CorpNet", Xml("CorpNet", "WPA2", "AES", OneX(17, 9), Cckm), "3 AES - Cisco: LEAP -",
+        yield return new object[] { "CorpNet", Xml("CorpNet", "WPA2", "AES", ProfileXmlTests.Eap(17, 9), ProfileXmlTests.Cckm), "3 AES - Cisco: LEAP -",
             (Action<Form>)(f => Find<ComboBox>(f, "enterpriseCB").SelectedIndex = 3),
             (Action<DCProfile>)(p => Assert.Equal("43/9 True", p.eapType + "/" + p.eapAuthorId + " " + p.athConnParamsCCKM)) };
     }

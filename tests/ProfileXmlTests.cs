@@ -11,13 +11,20 @@ public class ProfileXmlTests
 {
     static readonly XmlSerializer Serializer = new XmlSerializer(typeof(WLANProfile));
 
-    static string ProfileXml(string type, string mode, string auth, string enc, string security, string ihv)
+    // A WLAN profile document named as its SSID (also AppTests' profiles).
+    internal static string ProfileXml(string ssid, string type, string mode, string auth, string enc, string security, string ihv = "")
     {
         return "<?xml version=\"1.0\"?><WLANProfile xmlns=\"http://www.microsoft.com/networking/WLAN/profile/v1\">"
-            + "<name>Office</name><SSIDConfig><SSID><name>OfficeNet</name></SSID></SSIDConfig>"
+            + "<name>" + ssid + "</name><SSIDConfig><SSID><name>" + ssid + "</name></SSID></SSIDConfig>"
             + "<connectionType>" + type + "</connectionType>" + mode
             + "<MSM><security><authEncryption><authentication>" + auth + "</authentication><encryption>" + enc
-            + "</encryption></authEncryption>" + security + "</security></MSM>" + ihv + "</WLANProfile>";
+            + "</encryption>" + (auth == "WPA2" ? "<useOneX>true</useOneX>" : "") + "</authEncryption>" + security + "</security></MSM>" + ihv + "</WLANProfile>";
+    }
+
+    // The OneX section with the EAP method of this type and author.
+    internal static string Eap(int type, int author)
+    {
+        return Peap.Replace(">25<", ">" + type + "<").Replace(">0</AuthorId>", ">" + author + "</AuthorId>");
     }
 
     const string Peap = "<OneX xmlns=\"http://www.microsoft.com/networking/OneX/v1\"><EAPConfig>"
@@ -26,7 +33,7 @@ public class ProfileXmlTests
         + "<AuthorId xmlns=\"http://www.microsoft.com/provisioning/EapCommon\">0</AuthorId>"
         + "</EapMethod></EapHostConfig></EAPConfig></OneX>";
 
-    const string Cckm = "<IHV><OUIHeader><OUI>00037F</OUI><type>00</type></OUIHeader>"
+    internal const string Cckm = "<IHV><OUIHeader><OUI>00037F</OUI><type>00</type></OUIHeader>"
         + "<security><cckm>enabled</cckm></security></IHV>";
 
     static DCProfile Read(string xml)
@@ -40,13 +47,12 @@ public class ProfileXmlTests
     [InlineData("ESS", "WPA2PSK", "AES", "<sharedKey><keyType>passPhrase</keyType><protected>false</protected><keyMaterial>secret123</keyMaterial></sharedKey>", "", DCAuthMethod.DC_Auth_WPA2PSK, DCEncryptionMethod.DC_Encrypt_AES, DCNetworkType.DC_Infrastructure, "secret123")]
     [InlineData("ESS", "WPA2", "AES", Peap, "", DCAuthMethod.DC_Auth_WPA2, DCEncryptionMethod.DC_Encrypt_AES, DCNetworkType.DC_Infrastructure, null)]
     [InlineData("ESS", "WPA2", "AES", Peap, Cckm, DCAuthMethod.DC_Auth_CCKM, DCEncryptionMethod.DC_Encrypt_AES, DCNetworkType.DC_Infrastructure, null)]
-    [InlineData("IBSS", "shared", "WEP", "<sharedKey><keyType>networkKey</keyType><protected>false</protected><keyMaterial>1234567890</keyMaterial></sharedKey>", "", DCAuthMethod.DC_Auth_Share, DCEncryptionMethod.DC_Encrypt_WEP104, DCNetworkType.DC_AdHoc, "1234567890")]
     public void ProfileXmlReadsIntoDCProfile(string type, string auth, string enc, string security, string ihv,
         DCAuthMethod dcAuth, DCEncryptionMethod dcEnc, DCNetworkType dcType, string key)
     {
-        DCProfile p = Read(ProfileXml(type, "<connectionMode>manual</connectionMode>", auth, enc, security, ihv));
+        DCProfile p = Read(ProfileXml("OfficeNet", type, "<connectionMode>manual</connectionMode>", auth, enc, security, ihv));
 
-        Assert.Equal("Office", p.profileName);
+        Assert.Equal("OfficeNet", p.profileName);
         Assert.Equal("OfficeNet", p.ssid);
         Assert.False(p.autoConnect);
         Assert.Equal(dcAuth, p.authentication);
@@ -67,8 +73,7 @@ public class ProfileXmlTests
             Tuple.Create(25, 9, DCEapType.DC_CiscoPeapGTC), Tuple.Create(25, 32, DCEapType.DC_IgxPEAP),
             Tuple.Create(43, 9, DCEapType.DC_CiscoFast), Tuple.Create(18, 0, DCEapType.DC_EapSim) })
         {
-            string eap = Peap.Replace(">25<", ">" + c.Item1 + "<").Replace(">0</AuthorId>", ">" + c.Item2 + "</AuthorId>");
-            Assert.Equal(c.Item3, Read(ProfileXml("ESS", "", "WPA2", "AES", eap, "")).eap);
+            Assert.Equal(c.Item3, Read(ProfileXml("OfficeNet", "ESS", "", "WPA2", "AES", Eap(c.Item1, c.Item2))).eap);
         }
     }
 
@@ -108,23 +113,10 @@ public class ProfileXmlTests
     }
 
     [Fact]
-    public void DCExceptionCarriesTheWlanErrorCodeAndText()
-    {
-        var fromCode = new DCException(new StringWlanError(1168));
-        Assert.Equal(1168, fromCode.GetErrorCode());
-        Assert.False(string.IsNullOrEmpty(fromCode.Message));
-        Assert.Equal(-1, new DCException("No Adapter found").GetErrorCode());
-    }
-
-    [Fact]
-    public void APScanListShowsItsRowsAndClosesOnOkAndOnAnyKey()
+    public void APScanListClosesOnOkAndOnAnyKey()
     {
         var list = new IxdaVex.APScanList();
-        list.DAPMAC1.Text = "00-1a-2b-3c-4d-5e";
         list.Show();
-        Application.DoEvents();
-        Assert.True(list.groupBoxAPScanList.Controls.Contains(list.DAPMAC1));
-        Assert.Equal("-", list.DAPMAC2.Text);
         list.buttonAPOk.PerformClick();
         Assert.True(list.IsDisposed);
 

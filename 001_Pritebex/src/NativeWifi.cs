@@ -42,7 +42,7 @@ internal class NativeWifi : IDisposable
     /// <summary>
     /// Turns an ACM notification into a DC event for its adapter. The text is the profile name for
     /// connection events, followed by ": Reason 0x........" when the WLAN reason code is not
-    /// success; "Reason 0x........" for a failed scan; empty otherwise.
+    /// success; empty otherwise.
     /// </summary>
     private static unsafe void OnWlanNotification(_WLAN_NOTIFICATION_DATA* data, void* context)
     {
@@ -86,10 +86,8 @@ internal class NativeWifi : IDisposable
             text = new string(connection->strProfileName);
             reason = connection->wlanReasonCode;
         }
-        else if (DCEventType.DC_Event_Auto_Scan_Fail == type && sizeof(uint) <= data->dwDataSize)
-            reason = *(uint*)data->pData;
         if (0 != reason)
-            text += (text.Length > 0 ? ": " : "") + string.Format("Reason 0x{0:x8}", reason);
+            text += string.Format(": Reason 0x{0:x8}", reason);
         RaiseDCEvent(data->InterfaceGuid, type, text);
     }
 

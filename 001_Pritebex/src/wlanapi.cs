@@ -8,27 +8,18 @@ internal enum _WLAN_INTERFACE_STATE
 {
     wlan_interface_state_not_ready = 0,
     wlan_interface_state_connected = 1,
-    wlan_interface_state_ad_hoc_network_formed = 2,
-    wlan_interface_state_disconnecting = 3,
     wlan_interface_state_disconnected = 4,
     wlan_interface_state_associating = 5,
-    wlan_interface_state_discovering = 6,
     wlan_interface_state_authenticating = 7
 }
 
 internal enum _DOT11_PHY_TYPE : uint
 {
-    dot11_phy_type_unknown = 0,
-    dot11_phy_type_any = 0,
-    dot11_phy_type_fhss = 1,
     dot11_phy_type_dsss = 2,
-    dot11_phy_type_irbaseband = 3,
     dot11_phy_type_ofdm = 4,
     dot11_phy_type_hrdsss = 5,
     dot11_phy_type_erp = 6,
-    dot11_phy_type_ht = 7,
-    dot11_phy_type_IHV_start = 0x80000000,
-    dot11_phy_type_IHV_end = 0xffffffff
+    dot11_phy_type_ht = 7
 }
 
 internal enum _DOT11_RADIO_STATE
@@ -49,8 +40,6 @@ internal enum _WLAN_POWER_SETTING
 
 internal enum _DOT11_BSS_TYPE
 {
-    dot11_BSS_type_infrastructure = 1,
-    dot11_BSS_type_independent = 2,
     dot11_BSS_type_any = 3
 }
 
@@ -60,11 +49,8 @@ internal enum _DOT11_AUTH_ALGORITHM : uint
     DOT11_AUTH_ALGO_80211_SHARED_KEY = 2,
     DOT11_AUTH_ALGO_WPA = 3,
     DOT11_AUTH_ALGO_WPA_PSK = 4,
-    DOT11_AUTH_ALGO_WPA_NONE = 5,
     DOT11_AUTH_ALGO_RSNA = 6,
-    DOT11_AUTH_ALGO_RSNA_PSK = 7,
-    DOT11_AUTH_ALGO_IHV_START = 0x80000000,
-    DOT11_AUTH_ALGO_IHV_END = 0xffffffff
+    DOT11_AUTH_ALGO_RSNA_PSK = 7
 }
 
 internal enum _DOT11_CIPHER_ALGORITHM : uint
@@ -74,99 +60,54 @@ internal enum _DOT11_CIPHER_ALGORITHM : uint
     DOT11_CIPHER_ALGO_TKIP = 0x02,
     DOT11_CIPHER_ALGO_CCMP = 0x04,
     DOT11_CIPHER_ALGO_WEP104 = 0x05,
-    DOT11_CIPHER_ALGO_WPA_USE_GROUP = 0x100,
-    DOT11_CIPHER_ALGO_WEP = 0x101,
-    DOT11_CIPHER_ALGO_IHV_START = 0x80000000,
-    DOT11_CIPHER_ALGO_IHV_END = 0xffffffff
+    DOT11_CIPHER_ALGO_WEP = 0x101
 }
 
 internal enum _WLAN_CONNECTION_MODE
 {
-    wlan_connection_mode_profile = 0,
-    wlan_connection_mode_temporary_profile,
-    wlan_connection_mode_discovery_secure,
-    wlan_connection_mode_discovery_unsecure,
-    wlan_connection_mode_auto,
-    wlan_connection_mode_invalid
+    wlan_connection_mode_profile = 0
 }
 
 internal enum _WLAN_INTF_OPCODE : uint
 {
-    wlan_intf_opcode_autoconf_start = 0x00000000,
-    wlan_intf_opcode_autoconf_enabled,
-    wlan_intf_opcode_background_scan_enabled,
-    wlan_intf_opcode_media_streaming_mode,
-    wlan_intf_opcode_radio_state,
-    wlan_intf_opcode_bss_type,
-    wlan_intf_opcode_interface_state,
-    wlan_intf_opcode_current_connection,
-    wlan_intf_opcode_channel_number,
-    wlan_intf_opcode_autoconf_end = 0x0fffffff,
-    wlan_intf_opcode_msm_start = 0x10000100,
-    wlan_intf_opcode_statistics,
-    wlan_intf_opcode_rssi,
-    wlan_intf_opcode_msm_end = 0x1fffffff,
-    wlan_intf_opcode_security_start = 0x20010000,
-    wlan_intf_opcode_security_end = 0x2fffffff,
-    wlan_intf_opcode_ihv_start = 0x30000000,
-    // The adapter's power-saving setting (a _WLAN_POWER_SETTING), served through the IHV range.
-    wlan_intf_opcode_power_setting = wlan_intf_opcode_ihv_start,
-    wlan_intf_opcode_ihv_end = 0x3fffffff
+    wlan_intf_opcode_radio_state = 4,
+    wlan_intf_opcode_interface_state = 6,
+    wlan_intf_opcode_current_connection = 7,
+    wlan_intf_opcode_channel_number = 8,
+    // The adapter's power-saving setting (a _WLAN_POWER_SETTING), served at the start of the IHV
+    // range.
+    wlan_intf_opcode_power_setting = 0x30000000
 }
 
 internal enum _WLAN_OPCODE_VALUE_TYPE
 {
-    wlan_opcode_value_type_query_only = 0,
-    wlan_opcode_value_type_set_by_group_policy,
-    wlan_opcode_value_type_set_by_user,
-    wlan_opcode_value_type_invalid
 }
 
 internal enum _WLAN_IHV_CONTROL_TYPE
 {
-    wlan_ihv_control_type_service = 0,
     wlan_ihv_control_type_driver = 1
 }
 
 internal enum _WL_DISPLAY_PAGES
 {
-    WLConnectionPage = 0,
-    WLSecurityPage = 1,
-    WLAdvPage = 2
+    WLConnectionPage = 0
 }
 
 internal enum _WLAN_NOTIFICATION_ACM
 {
-    wlan_notification_acm_start = 0,
-    wlan_notification_acm_autoconf_enabled,
-    wlan_notification_acm_autoconf_disabled,
-    wlan_notification_acm_background_scan_enabled,
-    wlan_notification_acm_background_scan_disabled,
-    wlan_notification_acm_bss_type_change,
-    wlan_notification_acm_power_setting_change,
-    wlan_notification_acm_scan_complete,
-    wlan_notification_acm_scan_fail,
-    wlan_notification_acm_connection_start,
-    wlan_notification_acm_connection_complete,
-    wlan_notification_acm_connection_attempt_fail,
-    wlan_notification_acm_filter_list_change,
-    wlan_notification_acm_interface_arrival,
-    wlan_notification_acm_interface_removal,
-    wlan_notification_acm_profile_change,
-    wlan_notification_acm_profile_name_change,
-    wlan_notification_acm_profiles_exhausted,
-    wlan_notification_acm_network_not_available,
-    wlan_notification_acm_network_available,
-    wlan_notification_acm_disconnecting,
-    wlan_notification_acm_disconnected,
-    wlan_notification_acm_adhoc_network_state_change,
-    wlan_notification_acm_end
+    wlan_notification_acm_scan_complete = 7,
+    wlan_notification_acm_scan_fail = 8,
+    wlan_notification_acm_connection_start = 9,
+    wlan_notification_acm_connection_complete = 10,
+    wlan_notification_acm_connection_attempt_fail = 11,
+    wlan_notification_acm_interface_arrival = 13,
+    wlan_notification_acm_interface_removal = 14,
+    wlan_notification_acm_disconnected = 21
 }
 
 internal static class WlanConst
 {
     public const uint WLAN_API_VERSION_2_0 = 2;
-    public const uint WLAN_NOTIFICATION_SOURCE_NONE = 0;
     public const uint WLAN_NOTIFICATION_SOURCE_ACM = 0x00000008;
     public const uint WLAN_PROFILE_USER = 0x00000002;
     public const uint WLAN_MAX_PHY_INDEX = 64;
@@ -183,7 +124,6 @@ internal static class WlanConst
     public const uint WLAN_REASON_CODE_NETWORK_NOT_AVAILABLE = 0x0002800b;
     public const uint WLAN_REASON_CODE_PROFILE_NOT_COMPATIBLE = 0x00020002;
     public const uint WLAN_REASON_CODE_SECURITY_FAILURE = 0x00038006;
-    public const uint WLAN_REASON_CODE_INVALID_PROFILE_SCHEMA = 0x00080001;
 }
 
 [StructLayout(LayoutKind.Sequential)]

@@ -97,7 +97,6 @@ namespace DCAppUI
         private void rescanBtn_Click(object sender, EventArgs e)
         {
             Api.ScanNetwork();
-            RefreshNetworks();
         }
 
         private void propertiesBtn_Click(object sender, EventArgs e)
