@@ -43,6 +43,9 @@ internal static unsafe class WlanStub
 
         public bool RadioOn { get { return HwRadio && Array.IndexOf(SwRadio, true) >= 0; } }
 
+        // The networks that the adapter sees: none with its radio off.
+        public Network[] InRange { get { return RadioOn ? Networks.ToArray() : new Network[0]; } }
+
         public _WLAN_INTERFACE_STATE State
         {
             get { return Connected != null ? _WLAN_INTERFACE_STATE.wlan_interface_state_connected : _WLAN_INTERFACE_STATE.wlan_interface_state_disconnected; }
@@ -245,7 +248,7 @@ internal static unsafe class WlanStub
     {
         Disconnect(adapter);
         NotifyConnection(adapter, _WLAN_NOTIFICATION_ACM.wlan_notification_acm_connection_start, profile, WlanConst.WLAN_REASON_CODE_SUCCESS);
-        Network network = adapter.RadioOn ? Networks.Find(n => n.Ssid == profile.Ssid) : null;
+        Network network = Array.Find(adapter.InRange, n => n.Ssid == profile.Ssid);
         uint reason = WlanConst.WLAN_REASON_CODE_SUCCESS;
         if (network == null)
             reason = WlanConst.WLAN_REASON_CODE_NETWORK_NOT_AVAILABLE;

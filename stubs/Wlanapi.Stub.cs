@@ -183,7 +183,7 @@ internal static unsafe partial class Module1
             uint error = WlanStub.Find(hClientHandle, pInterfaceGuid, out a);
             if (error != WlanConst.ERROR_SUCCESS)
                 return error;
-            WlanStub.Network[] networks = a.RadioOn ? WlanStub.Networks.ToArray() : new WlanStub.Network[0];
+            WlanStub.Network[] networks = a.InRange;
             _WLAN_BSS_LIST* list = (_WLAN_BSS_LIST*)WlanStub.Alloc(sizeof(_WLAN_BSS_LIST) + networks.Length * sizeof(_WLAN_BSS_ENTRY));
             list->dwNumberOfItems = (uint)networks.Length;
             _WLAN_BSS_ENTRY* entry = &list->wlanBssEntries;
@@ -212,7 +212,7 @@ internal static unsafe partial class Module1
             uint error = WlanStub.Find(hClientHandle, pInterfaceGuid, out a);
             if (error != WlanConst.ERROR_SUCCESS)
                 return error;
-            WlanStub.Network[] networks = a.RadioOn ? WlanStub.Networks.ToArray() : new WlanStub.Network[0];
+            WlanStub.Network[] networks = a.InRange;
             _WLAN_AVAILABLE_NETWORK_LIST* list = (_WLAN_AVAILABLE_NETWORK_LIST*)WlanStub.Alloc(sizeof(_WLAN_AVAILABLE_NETWORK_LIST) + networks.Length * sizeof(_WLAN_AVAILABLE_NETWORK));
             list->dwNumberOfItems = (uint)networks.Length;
             _WLAN_AVAILABLE_NETWORK* entry = &list->Network;

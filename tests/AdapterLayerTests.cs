@@ -28,7 +28,8 @@ namespace Tests
         const string Peap = "eap | Microsoft: Protected EAP (PEAP) | type=25 | author=0";
         const string Ttls = "eap | EAP-TTLS | type=21 | author=311";
 
-        static DCWlanVInterface Open(params string[] lines)
+        // Also AppTests' worlds.
+        internal static DCWlanVInterface Open(params string[] lines)
         {
             string path = Path.Combine(Path.GetTempPath(), "wlan-" + Guid.NewGuid().ToString("N") + ".txt");
             File.WriteAllLines(path, lines);

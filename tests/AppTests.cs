@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
@@ -74,11 +73,8 @@ public class AppTests
     // rescanned.
     static formMain NewWorld()
     {
-        string path = Path.Combine(Path.GetTempPath(), "app-" + Guid.NewGuid().ToString("N") + ".txt");
         Guid adapter = AppUi.Created ? AppUi.Main.Api.dcAdapterGuid : Guid.NewGuid();
-        File.WriteAllText(path, "adapter | " + adapter.ToString("B") + " | desc=App Test Adapter | phys=hrdsss,erp,ofdm | ihv=yes\n" + Networks);
-        Environment.SetEnvironmentVariable("WLANAPI_STUB_DATA", path);
-        new DCWlanVInterface();
+        Tests.AdapterLayerTests.Open("adapter | " + adapter.ToString("B") + " | desc=App Test Adapter | phys=hrdsss,erp,ofdm | ihv=yes", Networks);
         formMain main = AppUi.Main;
         Click(main, "rescanBtn");
         return main;
