@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using DCAppUI;
 using Microsoft.Win32;
 using Pritebex.DCWlan;
 using Xunit;
@@ -189,6 +192,35 @@ namespace Tests
         }
 
         [Fact]
+        public void AThrowingEventHandlerLeavesTheAdaptersToOtherThreads()
+        {
+            DCWlanVInterface api = Open(Adapter1, HomeNet);
+            DCEventHandler throwing = (s, e) => { throw new InvalidOperationException(); };
+            api.ProcessEvent += throwing;
+            Assert.Throws<InvalidOperationException>(() => api.ScanNetwork());
+            api.ProcessEvent -= throwing;
+            Assert.True(Task.Run(() => new DCWlanVInterface()).Wait(5000));
+        }
+
+        // The main window's manager gives way for the test; its window follows the new one.
+        [Fact]
+        public void ManagerOnAFormRegistersOnceTheFormerIsDisposed()
+        {
+            formMain main = AppUi.Main;
+            DCWlanVInterface api = Open(Adapter1, HomeNet);
+            Assert.Throws<DCException>(() => new DCAdaptersManager(new Container()));
+            DCEventHandler status = (DCEventHandler)Delegate.CreateDelegate(typeof(DCEventHandler), main, "Manager_BroadcastEvent");
+            main.Manager.Dispose();
+            main.Manager = new DCAdaptersManager(new Container());
+            main.Manager.BroadcastEvent += status;
+            List<DCEventArgs> broadcast = new List<DCEventArgs>();
+            main.Manager.BroadcastEvent += (s, e) => broadcast.Add(e);
+            api.CreateProfile(Profile("HomeNet", DCAuthMethod.DC_Auth_WPA2PSK, DCEncryptionMethod.DC_Encrypt_AES, "secret123"));
+            api.ApplyProfile("HomeNet");
+            Assert.Equal(new[] { DCEventType.DC_Event_Connection_Start, DCEventType.DC_Event_Connection_Complete }, broadcast.Select(e => e.type).ToArray());
+        }
+
+        [Fact]
         public void WrongKeyFailsWithTheReason()
         {
             DCWlanVInterface api = Open(Adapter1, HomeNet);
@@ -298,6 +330,7 @@ namespace Tests
                 Assert.Equal("abcde", key.GetValue("WepKey"));
             Assert.Equal("secret123", api.GetProfile("PskNet").WPA2PSK);
             Assert.Contains("<keyType>passPhrase</keyType>", api.ExportProfile("PskNet"));
+            Assert.Contains("<protected>false</protected>", api.ExportProfile("PskNet"));
             Assert.DoesNotContain("sharedKey", api.ExportProfile("OpenNet"));
         }
 

@@ -78,15 +78,17 @@ public class ProfileXmlTests
     }
 
     [Theory]
-    [InlineData(DCAuthMethod.DC_Auth_WPA2, DCEncryptionMethod.DC_Encrypt_AES, DCNetworkType.DC_Infrastructure, DCEapType.DC_CiscoFast, true)]
-    [InlineData(DCAuthMethod.DC_Auth_WPA, DCEncryptionMethod.DC_Encrypt_Tkip, DCNetworkType.DC_Infrastructure, DCEapType.DC_TTLS, false)]
-    [InlineData(DCAuthMethod.DC_Auth_WPAPSK, DCEncryptionMethod.DC_Encrypt_Tkip, DCNetworkType.DC_Infrastructure, DCEapType.DC_EapUnknown, true)]
-    [InlineData(DCAuthMethod.DC_Auth_Share, DCEncryptionMethod.DC_Encrypt_WEP104, DCNetworkType.DC_AdHoc, DCEapType.DC_EapUnknown, false)]
-    public void DCProfileSetIntoXmlReadsBackTheSame(DCAuthMethod auth, DCEncryptionMethod enc, DCNetworkType type, DCEapType eap, bool auto)
+    [InlineData(DCAuthMethod.DC_Auth_WPA2, DCEncryptionMethod.DC_Encrypt_AES, DCNetworkType.DC_Infrastructure, DCEapType.DC_CiscoFast, true, null)]
+    [InlineData(DCAuthMethod.DC_Auth_WPA, DCEncryptionMethod.DC_Encrypt_Tkip, DCNetworkType.DC_Infrastructure, DCEapType.DC_TTLS, false, null)]
+    [InlineData(DCAuthMethod.DC_Auth_OneX, DCEncryptionMethod.DC_Encrypt_None, DCNetworkType.DC_Infrastructure, DCEapType.DC_Peap, true, null)]
+    [InlineData(DCAuthMethod.DC_Auth_CCKM, DCEncryptionMethod.DC_Encrypt_AES, DCNetworkType.DC_Infrastructure, DCEapType.DC_CiscoLeap, true, null)]
+    [InlineData(DCAuthMethod.DC_Auth_WPAPSK, DCEncryptionMethod.DC_Encrypt_Tkip, DCNetworkType.DC_Infrastructure, DCEapType.DC_EapUnknown, true, "secret123")]
+    [InlineData(DCAuthMethod.DC_Auth_Share, DCEncryptionMethod.DC_Encrypt_WEP104, DCNetworkType.DC_AdHoc, DCEapType.DC_EapUnknown, false, "abcde")]
+    public void DCProfileSetIntoXmlReadsBackTheSame(DCAuthMethod auth, DCEncryptionMethod enc, DCNetworkType type, DCEapType eap, bool auto, string key)
     {
         var w = new WLANProfile();
         w.Profile = new DCProfile { profileName = "Lab", ssid = "LabNet", authentication = auth, encryption = enc,
-            networkType = type, eap = eap, autoConnect = auto };
+            networkType = type, eap = eap, autoConnect = auto, WPA2PSK = key, keyIndex = "1" };
         var xml = new StringWriter();
         Serializer.Serialize(xml, w);
 
@@ -99,6 +101,8 @@ public class ProfileXmlTests
         Assert.Equal(type, p.networkType);
         Assert.Equal(eap, p.eap);
         Assert.Equal(auto, p.autoConnect);
+        Assert.Equal(key, p.WPA2PSK);
+        Assert.Equal(enc == DCEncryptionMethod.DC_Encrypt_WEP104 ? "1" : null, p.keyIndex);
     }
 
     [Theory]

@@ -61,25 +61,14 @@ internal static unsafe partial class Module1
         WLANProfile wp = new WLANProfile();
         wp.Profile = p;
         WLANProfileMSMSecurity sec = wp.MSM.security;
-        bool wep = p.encryption == DCEncryptionMethod.DC_Encrypt_WEP104 || p.encryption == DCEncryptionMethod.DC_Encrypt_WEP40;
         bool cckm = p.athConnParamsCCKM || p.authentication == DCAuthMethod.DC_Auth_CCKM;
-        // The key: a passphrase for WPA-PSK and WPA2-PSK, the network key and its index for WEP.
-        if (wep || p.authentication == DCAuthMethod.DC_Auth_WPA2PSK || p.authentication == DCAuthMethod.DC_Auth_WPAPSK)
-        {
-            sec.sharedKey.keyType = wep ? WLANProfileMSMSecuritySharedKeyKeyType.networkKey : WLANProfileMSMSecuritySharedKeyKeyType.passPhrase;
-            sec.sharedKey.ProtectedField = p.protectedVal;
-            sec.sharedKey.keyMaterial = p.WPA2PSK;
-            if (wep)
-                sec.keyIndex = p.keyIndex;
-        }
-        else
-            sec.sharedKey = null;
         wp.autoSwitch = p.autoSwitch;
         wp.autoSwitchSpecified = p.autoSwitch;
         sec.FIPSMode = p.FIPSMode;
         sec.FIPSModeSpecified = p.FIPSMode;
-        // 802.1X (WPA and WPA2 enterprise): the OneX section, PMK caching and pre-authentication.
-        if (p.authentication == DCAuthMethod.DC_Auth_WPA || p.authentication == DCAuthMethod.DC_Auth_WPA2)
+        // 802.1X (WPA and WPA2 enterprise, plain 802.1X): the OneX section, PMK caching and
+        // pre-authentication.
+        if (p.authentication == DCAuthMethod.DC_Auth_WPA || p.authentication == DCAuthMethod.DC_Auth_WPA2 || p.authentication == DCAuthMethod.DC_Auth_OneX)
         {
             sec.authEncryption.useOneX = true;
             sec.authEncryption.useOneXSpecified = true;

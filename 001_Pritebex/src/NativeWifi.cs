@@ -131,49 +131,68 @@ internal class NativeWifi : IDisposable
         m_mut.ReleaseMutex();
         return retval;
     }
+    // A disposed manager gives way, so that a new one can register.
+    public static void UnregisterWlanEvents(DCAdaptersManager manager)
+    {
+        m_mut.WaitOne();
+        if (m_manager == manager)
+            m_manager = null;
+        m_mut.ReleaseMutex();
+    }
     public static void RaiseDCEvent( Guid intf, DCEventType e, string desc)
     {
         m_mut.WaitOne();
-
-        for (uint i = 0; i <  m_numOfAdapters; ++i)
+        // Released even when an event handler throws.
+        try
         {
-            if (m_adapters[i].dcAdapterGuid == intf)
+            for (uint i = 0; i <  m_numOfAdapters; ++i)
             {
-                // Host-mode adapters get every event except auto-scan failure; client-mode
-                // adapters get all events for their GUID.
-                if (m_adapters[i].mode == DCMode.DC_Host)
+                if (m_adapters[i].dcAdapterGuid == intf)
                 {
-                    // in host mode we lie to the adapter the client events,
-                    // when scanning fails we will raise an event down
-                    // in repsion to enable autoscan
-                    if (e != DCEventType.DC_Event_Auto_Scan_Fail)
+                    // Host-mode adapters get every event except auto-scan failure; client-mode
+                    // adapters get all events for their GUID.
+                    if (m_adapters[i].mode == DCMode.DC_Host)
+                    {
+                        // in host mode we lie to the adapter the client events,
+                        // when scanning fails we will raise an event down
+                        // in repsion to enable autoscan
+                        if (e != DCEventType.DC_Event_Auto_Scan_Fail)
+                            m_adapters[i].RaiseDCEvent(e, desc);
+                    }
+                    else
                         m_adapters[i].RaiseDCEvent(e, desc);
                 }
-                else
-                    m_adapters[i].RaiseDCEvent(e, desc);
+            }
+            // Only event types ordered after DC_Event_Broacast_Start also go to the manager.
+            if (null != m_manager && e > DCEventType.DC_Event_Broacast_Start)
+            {
+                m_manager.RaiseDCEvent(intf, e, desc);
             }
         }
-        // Only event types ordered after DC_Event_Broacast_Start also go to the manager.
-        if (null != m_manager && e > DCEventType.DC_Event_Broacast_Start)
+        finally
         {
-            m_manager.RaiseDCEvent(intf, e, desc);
+            m_mut.ReleaseMutex();
         }
-        m_mut.ReleaseMutex();
     }
     public static void ReScanNetworks(Guid intf)
     {
         m_mut.WaitOne();
-
-        for (uint i = 0; i <  m_numOfAdapters; ++i)
+        try
         {
-            if (m_adapters[i].dcAdapterGuid == intf)
+            for (uint i = 0; i <  m_numOfAdapters; ++i)
             {
-                // ScanNetwork runs while the mutex is held. If it throws, ReleaseMutex is skipped
-                // and the mutex stays owned.
-                m_adapters[i].ScanNetwork();
-             }
+                if (m_adapters[i].dcAdapterGuid == intf)
+                {
+                    // ScanNetwork runs while the mutex is held; if it throws, the mutex is still
+                    // released.
+                    m_adapters[i].ScanNetwork();
+                 }
+            }
         }
-        m_mut.ReleaseMutex();
+        finally
+        {
+            m_mut.ReleaseMutex();
+        }
     }
 
 

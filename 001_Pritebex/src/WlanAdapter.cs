@@ -76,11 +76,14 @@ internal class WlanAdapter: IDisposable
 
     private unsafe void _Dispose()
     {
-        // Each buffer is released through Module1.delete, and the pointers are not cleared
-        // afterwards, so a second Dispose repeats these calls on the same pointers.
+        // Each buffer is released through Module1.delete and its pointer cleared, so a second
+        // Dispose frees nothing again.
         Module1.delete((void*)m_connection);
         Module1.delete((void*)m_radios);
         Module1.delete((void*)m_radioTypes);
+        m_connection = null;
+        m_radios = null;
+        m_radioTypes = null;
     }
 
     /// <summary>

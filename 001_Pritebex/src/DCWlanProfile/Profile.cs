@@ -93,6 +93,7 @@ namespace DCWlanProfile
                 this.profile.eap = this.GetEapType();
                 this.profile.keyIndex = this.mSMField.security.keyIndex;
                 if (this.profile.authentication == Pritebex.DCWlan.DCAuthMethod.DC_Auth_WPA2PSK ||
+                    this.profile.authentication == Pritebex.DCWlan.DCAuthMethod.DC_Auth_WPAPSK ||
                     this.profile.encryption == Pritebex.DCWlan.DCEncryptionMethod.DC_Encrypt_WEP104 ||
                     this.profile.encryption == Pritebex.DCWlan.DCEncryptionMethod.DC_Encrypt_WEP40)
                 {
@@ -111,6 +112,18 @@ namespace DCWlanProfile
                 this.connectionModeField = conMode;                
                 this.SetAuthentication(value);
                 this.SetEncryption(value);
+                // The key: a passphrase for WPA-PSK and WPA2-PSK, the network key and its index for WEP.
+                bool wep = value.encryption == Pritebex.DCWlan.DCEncryptionMethod.DC_Encrypt_WEP104 || value.encryption == Pritebex.DCWlan.DCEncryptionMethod.DC_Encrypt_WEP40;
+                if (wep || value.authentication == Pritebex.DCWlan.DCAuthMethod.DC_Auth_WPA2PSK || value.authentication == Pritebex.DCWlan.DCAuthMethod.DC_Auth_WPAPSK)
+                {
+                    this.mSMField.security.sharedKey.keyType = wep ? WLANProfileMSMSecuritySharedKeyKeyType.networkKey : WLANProfileMSMSecuritySharedKeyKeyType.passPhrase;
+                    this.mSMField.security.sharedKey.ProtectedField = value.protectedVal;
+                    this.mSMField.security.sharedKey.keyMaterial = value.WPA2PSK;
+                    if (wep)
+                        this.mSMField.security.keyIndex = value.keyIndex;
+                }
+                else
+                    this.mSMField.security.sharedKey = null;
                 this.SetNetworkType(value);
                 this.SetEapType(value);
             }
@@ -138,6 +151,11 @@ namespace DCWlanProfile
                 case Pritebex.DCWlan.DCAuthMethod.DC_Auth_WPA2PSK:
                     this.mSMField.security.authEncryption.authentication = WLANProfileMSMSecurityAuthEncryptionAuthentication.WPA2PSK;                    
                     break;
+                case Pritebex.DCWlan.DCAuthMethod.DC_Auth_OneX:
+                    this.mSMField.security.authEncryption.authentication = WLANProfileMSMSecurityAuthEncryptionAuthentication.open;
+                    this.mSMField.security.authEncryption.useOneX = true;
+                    this.mSMField.security.authEncryption.useOneXSpecified = true;
+                    break;
                 case Pritebex.DCWlan.DCAuthMethod.DC_Auth_CCKM:
                     this.iHVField.OUIHeader.OUI = new byte[3];
                     this.iHVField.OUIHeader.type = new byte[1];
@@ -145,6 +163,9 @@ namespace DCWlanProfile
                     this.iHVField.OUIHeader.OUI[1] = 0x03;
                     this.iHVField.OUIHeader.OUI[2] = 0x7F;
                     this.iHVField.OUIHeader.type[0] = 0x00;        
+                    System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+                    doc.LoadXml("<security xmlns=\"http://www.microsoft.com/networking/WLAN/profile/v1\"><cckm>true</cckm></security>");
+                    this.iHVField.security = doc.DocumentElement;
                     break;
                 default:
                     this.mSMField.security.authEncryption.authentication = WLANProfileMSMSecurityAuthEncryptionAuthentication.open;

@@ -25,8 +25,8 @@ namespace Pritebex.DCWlan
 		#region IL Class Compositon
 
 		/// <summary>
-		/// The container constructor does not call RegisterForWlanEvents, so a manager built this
-		/// way never receives broadcast events.
+		/// Like the parameterless constructor, registers for the broadcast events; the container
+		/// holds the manager.
 		/// </summary>
 		public DCAdaptersManager(IContainer container)
 		{
@@ -39,6 +39,7 @@ namespace Pritebex.DCWlan
 			{
 				container.Add(this);
 				InitializeComponent();
+				RegisterForWlanEvents();
 				bSuccess  = true;
 				
 			}
@@ -62,8 +63,8 @@ namespace Pritebex.DCWlan
 			try
 			{
                 InitializeComponent();
-                // Only one manager can register; a second parameterless construction throws here
-                // and is disposed by the finally block.
+                // Only one manager can be registered at a time; constructing another while it is
+                // not disposed throws here, and the new one is disposed by the finally block.
                 RegisterForWlanEvents();
 				bSuccess  = true;
 				
@@ -88,6 +89,7 @@ namespace Pritebex.DCWlan
             {
                 try
                 {
+                    NativeWifi.UnregisterWlanEvents(this);
                     if( components != null )
                         components.Dispose();
                 }
