@@ -204,7 +204,13 @@ public class AppTests
             (Action<DCProfile>)(p => Assert.Equal("17/9 False", p.eapType + "/" + p.eapAuthorId + " " + p.athConnParamsCCKM)) };
         yield return new object[] { "CorpNet", Xml("CorpNet", "WPA2", "AES", ProfileXmlTests.Eap(17, 9), ProfileXmlTests.Cckm), "3 AES - Cisco: LEAP -",
             (Action<Form>)(f => Find<ComboBox>(f, "enterpriseCB").SelectedIndex = 3),
-            (Action<DCProfile>)(p => Assert.Equal("43/9 True", p.eapType + "/" + p.eapAuthorId + " " + p.athConnParamsCCKM)) };
+            (Action<DCProfile>)(p =>
+            {
+                Assert.Equal("43/9 True", p.eapType + "/" + p.eapAuthorId + " " + p.athConnParamsCCKM);
+                string eap = AppUi.Main.Api.getEAPConfigXML("CorpNet");
+                Assert.Contains("<validateServerCertificate>", eap);
+                Assert.Contains("<allowUnauthPacProvisioning>false<", eap);
+            }) };
     }
 
     [Theory]
@@ -263,7 +269,7 @@ public class AppTests
         });
     }
 
-    // Through New profile (name and SSID newProfile, WPA2-Enterprise) or through Properties.
+    // Through New profile (name and SSID newProfile, WPA2-Enterprise, EAP-TTLS) or through Properties.
     static void Advanced(formMain main, string user, bool delete, string newProfile = null)
     {
         List<Action<Form>> steps = new List<Action<Form>>();
@@ -271,9 +277,13 @@ public class AppTests
             steps.Add(f => { Find<TextBox>(f, "nameTB").Text = newProfile; Find<TextBox>(f, "ssidTB").Text = newProfile; Click(f, "okBtn"); });
         steps.Add(f =>
         {
-            if (newProfile != null)
-                Find<ComboBox>(f, "securityCB").SelectedIndex = 2;
             Find<TabControl>(f, "propertiesTabControl").SelectedIndex = 1;
+            if (newProfile != null)
+            {
+                Find<ComboBox>(f, "securityCB").SelectedIndex = 2;
+                Find<ComboBox>(f, "enterpriseCB").SelectedIndex = 1;
+                Click(f, "enterpriseSettingsBtn");
+            }
             Click(f, "Advancedbutton1");
             Click(f, "okBtn");
         });
@@ -296,7 +306,7 @@ public class AppTests
             formMain main = NewWorld();
             Advanced(main, "alice", false, "CorpNet");
             Assert.Equal("alice user", main.Api.getEapUserName("CorpNet") + " " + main.Api.GetProfileInfo("CorpNet").authMode);
-            // The first method in the list (PEAP), with the user mode kept and "delete" ticked.
+            // The profile's method (EAP-TTLS, second in the list), with the user mode kept and "delete" ticked.
             Select(main, "CorpNet");
             Advanced(main, "", true);
             Assert.Equal("", main.Api.getEapUserName("CorpNet"));

@@ -388,7 +388,7 @@ namespace DCAppUI
             //key
             passwordLbl.Visible = true;
 
-            if (passwordValTB.Text != null)
+            if (globalprofile.WPA2PSK != null)
             {
                 passwordValTB.Text = "•••••••••••";
             }
@@ -709,7 +709,7 @@ namespace DCAppUI
                 if (eap == DCEapType.eapFAST)
                 {
                     eapxml = eapxml +
-                             "<doNotValidateServerCertificate/><usePac><allowUnauthPacProvisioning>true</allowUnauthPacProvisioning><autoGrouping>true</autoGrouping><userValidatesServerIdFromUnauthProv>true</userValidatesServerIdFromUnauthProv><unauthProvAllowedTilPacReceived>false</unauthProvAllowedTilPacReceived><validateWithSpecificPacs/></usePac><enablePosture>false</enablePosture>";
+                             "<validateServerCertificate><anyServerName/><validateChainWithSpecificCa/><userValidatesUntrustedServerCertificate>true</userValidatesUntrustedServerCertificate></validateServerCertificate><usePac><allowUnauthPacProvisioning>false</allowUnauthPacProvisioning><autoGrouping>true</autoGrouping><userValidatesServerIdFromUnauthProv>true</userValidatesServerIdFromUnauthProv><unauthProvAllowedTilPacReceived>false</unauthProvAllowedTilPacReceived><validateWithSpecificPacs/></usePac><enablePosture>false</enablePosture>";
                 }
                 else
                 {
