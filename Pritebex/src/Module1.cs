@@ -25,7 +25,7 @@ internal static unsafe partial class Module1
     /// Resets the 32-byte native string block to an empty string: a 16-byte inline buffer, then
     /// the length (newSize) and the capacity of the inline buffer.
     /// </summary>
-    internal static void ali(std.NativeLongBlock32* block, bool built, ulong newSize)
+    internal static void ResetStringBlock(std.NativeLongBlock32* block, bool built, ulong newSize)
     {
         ulong* words = (ulong*)block;
         words[0] = 0;

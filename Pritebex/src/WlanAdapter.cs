@@ -8,8 +8,6 @@ using System.Runtime.InteropServices;
 using System.Text;
 using DCWlanProfile;
 
-using Guid = System.Guid;
-
 // Simple object repository for sharing data between calls
 internal class WlanAdapter: IDisposable
 {
@@ -78,9 +76,9 @@ internal class WlanAdapter: IDisposable
     {
         // Each buffer is released through Module1.delete and its pointer cleared, so a second
         // Dispose frees nothing again.
-        Module1.delete((void*)m_connection);
-        Module1.delete((void*)m_radios);
-        Module1.delete((void*)m_radioTypes);
+        Module1.delete(m_connection);
+        Module1.delete(m_radios);
+        Module1.delete(m_radioTypes);
         m_connection = null;
         m_radios = null;
         m_radioTypes = null;
@@ -779,24 +777,24 @@ internal class WlanAdapter: IDisposable
     {
         uint channel;
         // 2484 is a special case for channel 14 because it does not sit on the 5 MHz grid.
-        if (freq == 0x9b4)
+        if (freq == 2484)
         {
             channel = 14;
         }
-        else if (freq < 0x9b4)
+        else if (freq < 2484)
         {
             // Below 2484, channels run from 2407 in 5 MHz steps, so 2412 gives 1 and 2437 gives 6.
-            channel = (freq - 0x967) / 5;
+            channel = (freq - 2407) / 5;
         }
-        else if ((freq - 0x1324) <= 80)
+        else if ((freq - 4900) <= 80)
         {
             // 4940 gives 256 - (5000 - 4940) / 5 = 244.
-            channel = 0x100 - ((0x1388 - freq) / 5);
+            channel = 256 - ((5000 - freq) / 5);
         }
         else
         {
             // Everything else is counted from 2512 in 20 MHz steps starting at channel 15.
-            channel = ((freq - 0x9d0) / 20) + 15;
+            channel = ((freq - 2512) / 20) + 15;
         }
         return channel;
     }
@@ -804,13 +802,13 @@ internal class WlanAdapter: IDisposable
     private uint WlanConvert5GHztoCh(uint freq)
     {
         // Same 5000 MHz base as the 5 GHz branch of ConvertGHztoCh.
-        return (freq - 0x1388) / 5;
+        return (freq - 5000) / 5;
     }
 
     private uint WlanConvert11jGHztoCh(uint freq)
     {
         // Uses a 4000 MHz base, as the 4.9 GHz branch of ConvertGHztoCh does.
-        return (freq - 0xfa0) / 5;
+        return (freq - 4000) / 5;
     }
 
     // BSSes don't fit into DCNetwork band type, given the rates,
@@ -871,9 +869,9 @@ internal class WlanAdapter: IDisposable
         return athAPSettings;
     }
 
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             // Native buffers are freed only when disposing explicitly, because no finalizer calls
             // Dispose(false).

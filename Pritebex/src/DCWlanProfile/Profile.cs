@@ -60,8 +60,7 @@ namespace DCWlanProfile
             get
             {
                 this.profile.profileName = this.nameField;
-                WLANProfileSSIDConfig[] ssidItems = this.sSIDConfigField;
-                this.profile.ssid = ssidItems[0].SSID[0].name;
+                this.profile.ssid = this.sSIDConfigField[0].SSID[0].name;
                 if (this.connectionModeFieldSpecified == true)
                 {                
                     if (this.connectionModeField == WLANProfileConnectionMode.auto)
@@ -73,8 +72,7 @@ namespace DCWlanProfile
                         this.profile.autoConnect = false;
                     }                
                 }
-                WLANProfileSSIDConfig[] ssidItems1 = this.sSIDConfigField;
-                this.profile.enableBroadcast = ssidItems1[0].nonBroadcast;
+                this.profile.enableBroadcast = this.sSIDConfigField[0].nonBroadcast;
                 this.profile.authentication = this.GetDCAuthentication();
                 this.profile.encryption = this.GetDCEncryption();
                 Pritebex.DCWlan.DCNetworkType dcNetworkType = Pritebex.DCWlan.DCNetworkType.DC_Infrastructure;
@@ -108,8 +106,7 @@ namespace DCWlanProfile
                 this.sSIDConfigField[0].nonBroadcast = value.enableBroadcast;
                 this.sSIDConfigField[0].SSID[0].name = value.ssid;                
                 this.connectionModeFieldSpecified = true;
-                WLANProfileConnectionMode conMode = ((value.autoConnect == true) ? WLANProfileConnectionMode.auto : WLANProfileConnectionMode.manual);
-                this.connectionModeField = conMode;                
+                this.connectionModeField = value.autoConnect ? WLANProfileConnectionMode.auto : WLANProfileConnectionMode.manual;                
                 this.SetAuthentication(value);
                 this.SetEncryption(value);
                 // The key: a passphrase for WPA-PSK and WPA2-PSK, the network key and its index for WEP.

@@ -13,10 +13,10 @@ namespace std
 		private long	data;
 		// Methods
 		[SpecialName]
-		public unsafe static void InitializeBlock(NativeLongBlock32* A_0)
+		public unsafe static void InitializeBlock(NativeLongBlock32* block)
 		{
 			// Passes the raw pointer with fixed arguments true and zero.
-			Module1.ali(A_0, true, 0UL);
+			Module1.ResetStringBlock(block, true, 0UL);
 		}
 	}
 }

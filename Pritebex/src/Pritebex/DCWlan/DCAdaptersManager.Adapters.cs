@@ -11,9 +11,9 @@ namespace Pritebex.DCWlan
 		public unsafe DCAdapter[] FindAllSupportedAdapters()
 		{
 			_WLAN_INTERFACE_INFO_LIST* list;
-			uint strErr = Module1.WlanEnumInterfaces(NativeWifi.GetWlanHandle(), null, &list);
-			if (0 != strErr)
-				throw new DCException(new StringWlanError(strErr));
+			uint errorCode = Module1.WlanEnumInterfaces(NativeWifi.GetWlanHandle(), null, &list);
+			if (0 != errorCode)
+				throw new DCException(new StringWlanError(errorCode));
 
 			DCAdapter[] adapters = new DCAdapter[list->dwNumberOfItems];
 			_WLAN_INTERFACE_INFO* info = &list->InterfaceInfo;

@@ -95,7 +95,7 @@ namespace Pritebex.DCWlan
             this.errorMsg = new Win32Exception((int)code).Message;
         }
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
         }
 
@@ -161,11 +161,11 @@ namespace Pritebex.DCWlan
         {
             // Signal quality is bucketed in steps of 20, so a value of 65 gives 65 / 20 = 3, and
             // 100 gives 5, which is clamped to Excellant below.
-            int a = (int)(s / 20L);
-            this.strength = (DCSignalStrength)a;
+            int level = (int)(s / 20L);
+            this.strength = (DCSignalStrength)level;
             // Any bucket above 4 is folded into the top strength, so only values 0 to 4 ever reach
             // the enum cast unchanged.
-            if (a > 4)
+            if (level > 4)
             {
                 this.strength = DCSignalStrength.DC_Signal_Excellant;
             }
@@ -457,7 +457,7 @@ namespace Pritebex.DCWlan
         {
             // The flag is set only after every field is initialised, so an exception part-way
             // through makes the finally block dispose the component.
-            bool a = false;
+            bool bSuccess = false;
             try
             {
                 // Registering with the container first means the container also owns disposal of
@@ -480,11 +480,11 @@ namespace Pritebex.DCWlan
                 this.keyEncryptions[2] = new DCEncryptionKey();
                 this.keyEncryptions[3] = new DCEncryptionKey();
                 this.bHostProfile = false;
-                a = true;
+                bSuccess = true;
             }
             finally
             {
-                if (!a)
+                if (!bSuccess)
                 {
                     base.Dispose(true);
                 }
@@ -497,7 +497,7 @@ namespace Pritebex.DCWlan
         /// </summary>
         public DCProfile()
         {
-            bool a = false;
+            bool bSuccess = false;
             try
             {
                 this.InitializeComponent();
@@ -519,11 +519,11 @@ namespace Pritebex.DCWlan
                 this.keys[2] = new DCEncryptionKey();
                 this.keys[3] = new DCEncryptionKey();
                 this.bHostProfile = false;
-                a = true;
+                bSuccess = true;
             }
             finally
             {
-                if (!a)
+                if (!bSuccess)
                 {
                     base.Dispose(true);
                 }
@@ -897,11 +897,11 @@ namespace Pritebex.DCWlan
         }
         
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
           // On the disposing path the return inside try still runs the finally, so
           // base.Dispose(true) runs once and base.Dispose(false) is skipped.
-          if (A_0)
+          if (disposing)
           {
               try
               {
@@ -970,7 +970,7 @@ namespace Pritebex.DCWlan
         {
             // Same pattern as the base: the base constructor has already built the component, so a
             // failure here still disposes it.
-            bool a = false;
+            bool bSuccess = false;
             try
             {
                 // Zero beacon interval and DTIM are the starting values until the caller sets AP
@@ -981,11 +981,11 @@ namespace Pritebex.DCWlan
                 // Marks the profile as a host profile, so hostMode reads true for every
                 // DCHostProfile.
                 bHostProfile = true;
-                a = true;
+                bSuccess = true;
             }
             finally
             {
-                if (!a)
+                if (!bSuccess)
                 {
                     base.Dispose(true);
                 }
@@ -1111,9 +1111,9 @@ namespace Pritebex.DCWlan
         /// frees the base container.
         /// </summary>
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-          if (A_0)
+          if (disposing)
           {
               try
               {

@@ -38,9 +38,9 @@ namespace Pritebex.DCWlan
 			if (!_ihvExtension)
 				throw new DCException("Operation mode not supported.");
 
-			uint strErr = m_pAdapter.StartWPS(pin);
-			if (0 != strErr)
-				throw new DCException(new StringWlanError(strErr));
+			uint errorCode = m_pAdapter.StartWPS(pin);
+			if (0 != errorCode)
+				throw new DCException(new StringWlanError(errorCode));
 		}
 
 		/// <summary>

@@ -88,11 +88,11 @@ namespace Pritebex.DCWlan
 				InitializeComponent();
 				// The return code is kept so the exception can carry the native error text; a null
 				// adapter with a zero code means no usable adapter was found.
-				uint strError = GetWlanAdapter(wlanInterfaceName);
+				uint errorCode = GetWlanAdapter(wlanInterfaceName);
 				if(m_pAdapter == null) 
 				{
-					if (0 != strError)
-							throw new DCException(new StringWlanError(strError));
+					if (0 != errorCode)
+							throw new DCException(new StringWlanError(errorCode));
 					throw new DCException("No Adapter found");
 				}
 				
@@ -124,11 +124,11 @@ namespace Pritebex.DCWlan
 				InitializeComponent();
 				// A nonzero code gives a DCException built from StringWlanError; otherwise a null
 				// adapter gives the generic "No Adapter found" message.
-				uint strError = GetWlanAdapter(guidInterface);
+				uint errorCode = GetWlanAdapter(guidInterface);
 				if(m_pAdapter == null) 
 				{
-					if (0 != strError)
-							throw new DCException(new StringWlanError(strError));
+					if (0 != errorCode)
+							throw new DCException(new StringWlanError(errorCode));
 					throw new DCException("No Adapter found");
 				}
 				
@@ -160,11 +160,11 @@ namespace Pritebex.DCWlan
 				InitializeComponent();
 				// This constructor opens the default adapter and, unlike the container
 				// constructor, reports the native error code when that fails.
-				uint strError = GetWlanAdapter();
+				uint errorCode = GetWlanAdapter();
 				if(m_pAdapter == null) 
 				{
-					if (0 != strError)
-							throw new DCException(new StringWlanError(strError));
+					if (0 != errorCode)
+							throw new DCException(new StringWlanError(errorCode));
 					throw new DCException("No Adapter found");
 				}
 				
@@ -222,8 +222,8 @@ namespace Pritebex.DCWlan
         private uint GetWlanAdapter(string strWlan)
         {
             WlanAdapter adapter = new WlanAdapter(strWlan);
-            uint strErr = adapter.GetWlanErrorCode();
-            if (0 == strErr && _WLAN_INTERFACE_STATE.wlan_interface_state_not_ready != adapter.m_state)
+            uint errorCode = adapter.GetWlanErrorCode();
+            if (0 == errorCode && _WLAN_INTERFACE_STATE.wlan_interface_state_not_ready != adapter.m_state)
             {
                 m_pAdapter = adapter;
                 // Registration puts this instance in the static list that NativeWifi.RaiseDCEvent
@@ -234,14 +234,14 @@ namespace Pritebex.DCWlan
             }
             else
                 m_pAdapter = null;
-            return strErr;
+            return errorCode;
         }
         
 		private uint GetWlanAdapter(Guid guidWlan)
 		{
 			WlanAdapter adapter = new WlanAdapter(guidWlan);
-			uint strErr = adapter.GetWlanErrorCode();
-			if (0 == strErr && _WLAN_INTERFACE_STATE.wlan_interface_state_not_ready != adapter.m_state)
+			uint errorCode = adapter.GetWlanErrorCode();
+			if (0 == errorCode && _WLAN_INTERFACE_STATE.wlan_interface_state_not_ready != adapter.m_state)
 			{
                 m_pAdapter = adapter;
                 NativeWifi.RegisterAdapterEvents(this);
@@ -249,7 +249,7 @@ namespace Pritebex.DCWlan
 			}
 			else
                 m_pAdapter = null;
-            return strErr;
+            return errorCode;
 
 		}
 
@@ -259,8 +259,8 @@ namespace Pritebex.DCWlan
 			// overloads keep whatever value the field already holds.
 			_ihvExtension = false;
             WlanAdapter adapter = new WlanAdapter();
-            uint strErr = adapter.GetWlanErrorCode();
-			if (0 == strErr && _WLAN_INTERFACE_STATE.wlan_interface_state_not_ready != adapter.m_state)
+            uint errorCode = adapter.GetWlanErrorCode();
+			if (0 == errorCode && _WLAN_INTERFACE_STATE.wlan_interface_state_not_ready != adapter.m_state)
 			{
                 m_pAdapter = adapter;
                 NativeWifi.RegisterAdapterEvents(this);
@@ -268,7 +268,7 @@ namespace Pritebex.DCWlan
 			}
 			else
                 m_pAdapter = null;
-            return strErr;
+            return errorCode;
 		}
 
 		/// <summary>
@@ -281,13 +281,13 @@ namespace Pritebex.DCWlan
             if (null == pAdapter)
                 throw new DCException("Cannot open adapter interface");
 
-            uint strErr = pAdapter.GetRadioStates();
-            if (0 != strErr)
-                throw new DCException(new StringWlanError(strErr));
+            uint errorCode = pAdapter.GetRadioStates();
+            if (0 != errorCode)
+                throw new DCException(new StringWlanError(errorCode));
 
-            strErr = pAdapter.GetRadioTypes();
-            if (0 != strErr)
-                throw new DCException(new StringWlanError(strErr));
+            errorCode = pAdapter.GetRadioTypes();
+            if (0 != errorCode)
+                throw new DCException(new StringWlanError(errorCode));
 
             // With zero radios the method returns early, so _radios keeps its previous array, or
             // stays null if no radios were ever read.
@@ -581,10 +581,10 @@ namespace Pritebex.DCWlan
 		public void SetSoftwareRadioState(uint n, DCRadioState s)
 		{
 		    // Any state other than DC_Radio_On, including Unknown, turns the radio off.
-		    bool state = s == DCRadioState.DC_Radio_On ? true : false;
-		    uint strErr = m_pAdapter.EnableSoftRadio(n, state);
-			if (0 != strErr)
-				throw new DCException(new StringWlanError(strErr));
+		    bool state = s == DCRadioState.DC_Radio_On;
+		    uint errorCode = m_pAdapter.EnableSoftRadio(n, state);
+			if (0 != errorCode)
+				throw new DCException(new StringWlanError(errorCode));
 		}
 		
 
@@ -611,9 +611,9 @@ namespace Pritebex.DCWlan
 			if (null == pAdapter)
 				throw new DCException("Cannot open adapter interface");
 
-			uint strErr = pAdapter.CreateNewProfile(profile);			
-			if (0 != strErr)
-				throw new DCException(new StringWlanError(strErr));
+			uint errorCode = pAdapter.CreateNewProfile(profile);			
+			if (0 != errorCode)
+				throw new DCException(new StringWlanError(errorCode));
 		}
 
         /// <summary>
@@ -669,9 +669,9 @@ namespace Pritebex.DCWlan
 
             // The caller's window handle is passed through as a native HWND to own the profile
             // editing dialog.
-            uint strErr = pAdapter.EditProfileUI(profileName, (HWND__*)ptrOfHWND.ToPointer());			
-			if (0 != strErr)
-				throw new DCException(new StringWlanError(strErr));
+            uint errorCode = pAdapter.EditProfileUI(profileName, (HWND__*)ptrOfHWND.ToPointer());			
+			if (0 != errorCode)
+				throw new DCException(new StringWlanError(errorCode));
 		}
 		
         public unsafe string EAPConfigUI(string profileName,string eapType, System.IntPtr ptrOfHWnd) 
@@ -682,8 +682,7 @@ namespace Pritebex.DCWlan
 
 			// The result is returned as it is, with no error code checked, so the caller must
 			// handle whatever the native call returns.
-			string str = pAdapter.EapConfigUI(profileName,eapType, (HWND__*)ptrOfHWnd.ToPointer());			
-			return str;
+			return pAdapter.EapConfigUI(profileName,eapType, (HWND__*)ptrOfHWnd.ToPointer());
 		}
         public unsafe string EAPConfigUItemp(string profileName, string eapType, System.IntPtr ptrOfHWnd)
         {
@@ -691,8 +690,7 @@ namespace Pritebex.DCWlan
             if (null == pAdapter)
                 throw new DCException("Cannot open adapter interface");
 
-            string str = pAdapter.EapConfigUItemp(profileName, eapType, (HWND__*)ptrOfHWnd.ToPointer());
-            return str;
+            return pAdapter.EapConfigUItemp(profileName, eapType, (HWND__*)ptrOfHWnd.ToPointer());
         }
 		public string getEAPConfigXML(string profileName)
 		{
@@ -712,9 +710,9 @@ namespace Pritebex.DCWlan
 			if (null == pAdapter)
 				throw new DCException("Cannot open adapter interface");
 
-			uint strErr = pAdapter.DeleteProfile(profileName);			
-			if (0 != strErr)
-				throw new DCException(new StringWlanError(strErr));
+			uint errorCode = pAdapter.DeleteProfile(profileName);			
+			if (0 != errorCode)
+				throw new DCException(new StringWlanError(errorCode));
 		}
 		
 		/// <summary>
@@ -728,9 +726,9 @@ namespace Pritebex.DCWlan
 			if (null == pAdapter)
 				throw new DCException("Cannot open adapter interface");
 
-			uint strErr = pAdapter.RenameProfile(oldName, newName);			
-			if (0 != strErr)
-				throw new DCException(new StringWlanError(strErr));
+			uint errorCode = pAdapter.RenameProfile(oldName, newName);			
+			if (0 != errorCode)
+				throw new DCException(new StringWlanError(errorCode));
 		}
 		
 		/// <summary>
@@ -744,9 +742,9 @@ namespace Pritebex.DCWlan
 			if (null == pAdapter)
 				throw new DCException("Cannot open adapter interface");
 
-			uint strErr = pAdapter.SetProfilePosition(profileName, pos);			
-			if (0 != strErr)
-				throw new DCException(new StringWlanError(strErr));
+			uint errorCode = pAdapter.SetProfilePosition(profileName, pos);			
+			if (0 != errorCode)
+				throw new DCException(new StringWlanError(errorCode));
 		}
 		
 		/// <summary>
@@ -805,9 +803,9 @@ namespace Pritebex.DCWlan
 			if (null == pAdapter)
 				throw new DCException("Cannot open adapter interface");
 
-			uint strErr = pAdapter.ImportProfile(xmlProfile, overWrite);			
-			if (0 != strErr)
-				throw new DCException(new StringWlanError(strErr));
+			uint errorCode = pAdapter.ImportProfile(xmlProfile, overWrite);			
+			if (0 != errorCode)
+				throw new DCException(new StringWlanError(errorCode));
 		}
 		
 		/// <summary>
@@ -820,10 +818,10 @@ namespace Pritebex.DCWlan
 			if (null == pAdapter)
 				throw new DCException("Cannot open adapter interface");
 
-			uint strErr = pAdapter.ConnectProfile(profileName);
+			uint errorCode = pAdapter.ConnectProfile(profileName);
 
-			if (0 != strErr)
-				throw new DCException(new StringWlanError(strErr));
+			if (0 != errorCode)
+				throw new DCException(new StringWlanError(errorCode));
 		}
 		
 		/// <summary>
@@ -850,9 +848,9 @@ namespace Pritebex.DCWlan
 			if (null == pAdapter)
 				throw new DCException("Cannot open adapter interface");
 
-			uint strErr = pAdapter.DisconnectNetwork();			
-			if (0 != strErr)
-				throw new DCException(new StringWlanError(strErr));
+			uint errorCode = pAdapter.DisconnectNetwork();			
+			if (0 != errorCode)
+				throw new DCException(new StringWlanError(errorCode));
 		}
 		
 		/// <summary>

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 
-namespace h
+namespace CppImplementationDetails
 {
 	/// <summary>
 	/// Serializable with the protected info/context constructor so the exception can cross app

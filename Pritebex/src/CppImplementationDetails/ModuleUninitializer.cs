@@ -5,7 +5,7 @@ using System.Runtime.ConstrainedExecution;
 using System.Security;
 using System.Threading;
 
-namespace h
+namespace CppImplementationDetails
 {
 	// Runs the registered module uninitializers when the app domain unloads or the process exits.
 	internal class ModuleUninitializer : Stack
@@ -13,7 +13,7 @@ namespace h
 		// Synchronization object
 		private static object _lock;
 		// Singleton of ModuleUninitializer, so that the callback is registered only once.
-		internal static h.ModuleUninitializer _ModuleUninitializer;
+		internal static ModuleUninitializer _ModuleUninitializer;
 
 		// AddHandler 
 		//    - Synchronized; prepares the handler (JIT) and then pushes it onto our stack.
@@ -48,10 +48,10 @@ namespace h
 		[SecurityCritical]
 		static ModuleUninitializer()
 		{
-			h.ModuleUninitializer._lock = new object();
+			ModuleUninitializer._lock = new object();
 			// Created after the lock, since the constructor subscribes to unload events whose
 			// handler needs the lock.
-			h.ModuleUninitializer._ModuleUninitializer = new h.ModuleUninitializer();
+			ModuleUninitializer._ModuleUninitializer = new ModuleUninitializer();
 		}
 		// Constructor of the singleton registers the unload handler for when the app domain goes away or the process ends
 		[SecuritySafeCritical]
