@@ -36,10 +36,5 @@ namespace DCAppUI
                     return "Unknown";
             }
         }
-
-        public static string GetMachineOS()
-        {
-            return Environment.OSVersion.VersionString;
-        }
     }
 }

@@ -1,12 +1,6 @@
 using System;
-using System.Data;
-using System.Management;
-using System.Net.NetworkInformation;
-using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using System.Windows.Threading;
-using DCAppUI;
 using Microsoft.Win32;
 using Pritebex.DCWlan;
 using DCAppUI.ACUVista;
@@ -17,8 +11,8 @@ namespace DCAppUI
     {
         public const int MAX_EAPMETHODS = 50;
         public formMain _topParent;
-        ACUVista.FrmNewProfile _topParent1;
-        public DCWlanVInterface _topparent2;
+        ACUVista.FrmNewProfile _newProfileParent;
+        public DCWlanVInterface _adapterParent;
         private DCProfile globalprofile;
         public DCProfile Eprofile;
         public string eapType = "";
@@ -45,7 +39,7 @@ namespace DCAppUI
             InitializeComponent();
             try
             {
-                _topParent1 = topParent;
+                _newProfileParent = topParent;
                 // populate the UI with profile settings
                 configureWindow(profile);
             }
@@ -73,7 +67,7 @@ namespace DCAppUI
             InitializeComponent();
             try
             {
-                _topparent2 = parent;
+                _adapterParent = parent;
                 // populate the UI with profile settings
                 configureWindow(profile);
             }
@@ -464,13 +458,13 @@ namespace DCAppUI
  
                 }
             }
-            else if (_topParent1 != null)
+            else if (_newProfileParent != null)
             {
-                Eapxml = _topParent1.Api.getEAPConfigXML(globalprofile.profileName);
+                Eapxml = _newProfileParent.Api.getEAPConfigXML(globalprofile.profileName);
             }
             else
             {
-                Eapxml = _topparent2.getEAPConfigXML(globalprofile.profileName);
+                Eapxml = _adapterParent.getEAPConfigXML(globalprofile.profileName);
             }
 
             enterpriseLbl.Visible = true;
@@ -543,18 +537,16 @@ namespace DCAppUI
                     {
                         temparr = _topParent.Api.EAPtyp();
                     }
-                    else if (_topParent1 != null)
+                    else if (_newProfileParent != null)
                     {
-                        temparr = _topParent1.Api.EAPtyp();
+                        temparr = _newProfileParent.Api.EAPtyp();
                     }
                     else
                     {
-                        temparr = _topparent2.EAPtyp();
+                        temparr = _adapterParent.EAPtyp();
                     }
 
                     enterpriseCB.Items.Clear();
-                    string os = DCUIHelper.GetMachineOS();
-                    bool win8 = Regex.IsMatch(os, @"Windows 8");
                     int j = 0;
                     for (int i = 0; i + 2 < temparr.Length; i = i + 3)
                     {
@@ -564,11 +556,11 @@ namespace DCAppUI
                             int method = (int)Convert.ToDecimal(temparr[i + 1]);
                             int author = (int)Convert.ToDecimal(temparr[i + 2]);
                             if (method == 13 && author == 0)
-                                typ = string.Copy("Microsoft: Smart Card or other certificate");
+                                typ = "Microsoft: Smart Card or other certificate";
                             else if (method == 21 && author == 0)
-                                typ = string.Copy("Microsoft: EAP-TTLS");
+                                typ = "Microsoft: EAP-TTLS";
                             else if (method == 25 && author == 0)
-                                typ = string.Copy("Microsoft: Protected EAP (PEAP)");
+                                typ = "Microsoft: Protected EAP (PEAP)";
 
                             bool supported = ((method == 13 || method == 25) && author == 0)
                                 || (method == 21 && author == 311)
@@ -577,9 +569,9 @@ namespace DCAppUI
                             if (!supported)
                                 continue;
                             enterpriseCB.Items.Add(typ);
-                            eapMethodInWcu[j] = string.Copy(temparr[i]);
-                            eapMethodInWcu[j + 1] = string.Copy(temparr[i + 1]);
-                            eapMethodInWcu[j + 2] = string.Copy(temparr[i + 2]);
+                            eapMethodInWcu[j] = temparr[i];
+                            eapMethodInWcu[j + 1] = temparr[i + 1];
+                            eapMethodInWcu[j + 2] = temparr[i + 2];
                             j = j + 3;
                             eapMethodCount = j;
                         }
@@ -970,9 +962,9 @@ namespace DCAppUI
                   || (globalprofile.saveEapUserCred && delEapData == true)))
                     _topParent.Api.saveeapuserdata(tempprofile.profileName, "", "");
             }
-            else if (_topParent1 != null)
+            else if (_newProfileParent != null)
             {
-                result = _topParent1.Api.SaveProfile(tempprofile, Eapxml);
+                result = _newProfileParent.Api.SaveProfile(tempprofile, Eapxml);
                 if (result == 0x00000000)
                 {
                     if (tempprofile.authentication == DCAuthMethod.WPA2_CCKM || securityCB.SelectedIndex == 3)
@@ -982,7 +974,7 @@ namespace DCAppUI
                             if (enterpriseCB.SelectedItem.ToString() == this.GetEapMethodIndex(DCEapType.eapPeap) ||
                                 enterpriseCB.SelectedItem.ToString() == this.GetEapMethodIndex(DCEapType.eapTTLS))
                             {
-                                _topParent1.Api.saveeapuserdata(tempprofile.profileName, user, pswd);
+                                _newProfileParent.Api.saveeapuserdata(tempprofile.profileName, user, pswd);
                                 return;
                             }
                         }
@@ -994,13 +986,13 @@ namespace DCAppUI
                   || (globalprofile.saveEapUserCred && globalprofile.eap == DCEapType.eapTTLS && GetEapMethodType(enterpriseCB.SelectedIndex) == DCEapType.eapTTLS)
                   || (globalprofile.saveEapUserCred && delEapData == true)))
                 {
-                    _topParent1.Api.saveeapuserdata(tempprofile.profileName, "", "");
+                    _newProfileParent.Api.saveeapuserdata(tempprofile.profileName, "", "");
                 }
                     
             }
-            else // _topparent2
+            else // _adapterParent
             {
-                result = _topparent2.SaveProfile(tempprofile, Eapxml);
+                result = _adapterParent.SaveProfile(tempprofile, Eapxml);
                 if (result == 0x00000000)
                 {
                     if (tempprofile.authentication == DCAuthMethod.WPA2_CCKM || securityCB.SelectedIndex == 3)
@@ -1010,7 +1002,7 @@ namespace DCAppUI
                             if (enterpriseCB.SelectedItem.ToString() == this.GetEapMethodIndex(DCEapType.eapPeap) ||
                                 enterpriseCB.SelectedItem.ToString() == this.GetEapMethodIndex(DCEapType.eapTTLS))
                             {
-                                _topparent2.saveeapuserdata(tempprofile.profileName, user, pswd);
+                                _adapterParent.saveeapuserdata(tempprofile.profileName, user, pswd);
                                 return;
                             }
                         }
@@ -1021,7 +1013,7 @@ namespace DCAppUI
                   || (globalprofile.saveEapUserCred && globalprofile.eap == DCEapType.eapPeap && GetEapMethodType(enterpriseCB.SelectedIndex) == DCEapType.eapPeap)
                   || (globalprofile.saveEapUserCred && globalprofile.eap == DCEapType.eapTTLS && GetEapMethodType(enterpriseCB.SelectedIndex) == DCEapType.eapTTLS)
                   || (globalprofile.saveEapUserCred && delEapData == true)))
-                    _topparent2.saveeapuserdata(tempprofile.profileName, "", "");
+                    _adapterParent.saveeapuserdata(tempprofile.profileName, "", "");
             }
             
         }
@@ -1046,13 +1038,13 @@ namespace DCAppUI
                     {
                         Eapxml = _topParent.Api.EAPConfigUItemp(Eapxml, eapType, this.Handle);
                     }
-                    else if (_topParent1 != null)
+                    else if (_newProfileParent != null)
                     {
-                        Eapxml = _topParent1.Api.EAPConfigUItemp(Eapxml, eapType, this.Handle);
+                        Eapxml = _newProfileParent.Api.EAPConfigUItemp(Eapxml, eapType, this.Handle);
                     }
                     else
                     {
-                        Eapxml = _topparent2.EAPConfigUItemp(Eapxml, eapType, this.Handle);
+                        Eapxml = _adapterParent.EAPConfigUItemp(Eapxml, eapType, this.Handle);
                     }
                 }
                 else
@@ -1061,15 +1053,15 @@ namespace DCAppUI
                     {
                         Eapxml = _topParent.Api.EAPConfigUI(globalprofile.profileName, eapType, this.Handle);
                     }
-                    else if (_topParent1 != null)
+                    else if (_newProfileParent != null)
                     {
 
-                        Eapxml = _topParent1.Api.EAPConfigUI(globalprofile.profileName, eapType, this.Handle);
+                        Eapxml = _newProfileParent.Api.EAPConfigUI(globalprofile.profileName, eapType, this.Handle);
 
                     }
                     else
                     {
-                        Eapxml = _topparent2.EAPConfigUI(globalprofile.profileName, eapType, this.Handle);
+                        Eapxml = _adapterParent.EAPConfigUI(globalprofile.profileName, eapType, this.Handle);
                     }
                 }
             }
@@ -1080,12 +1072,6 @@ namespace DCAppUI
             if (pswdCB.CheckState == CheckState.Checked)
             {
                 passwordValTB.PasswordChar = '\0';
-                if (globalprofile.WPA2PSK != null)
-                {
-                    byte[] barr = Encoding.ASCII.GetBytes(globalprofile.WPA2PSK);
-
-
-                }
             }
             else
                 passwordValTB.PasswordChar = '•';
@@ -1117,9 +1103,8 @@ namespace DCAppUI
 
         private void Advancedbutton1_Click(object sender, EventArgs e)
         {
-            DialogResult result = new DialogResult();
             DCAppUI.ACUVista.AdvancedSettings advset = new AdvancedSettings(globalprofile, this, this.enterpriseCB.SelectedItem.ToString());
-            result = advset.ShowDialog();
+            DialogResult result = advset.ShowDialog();
             if (result == DialogResult.OK)
             {
                 user = advset.userName;
