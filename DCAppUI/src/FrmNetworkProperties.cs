@@ -78,7 +78,7 @@ namespace DCAppUI
 
         public DCEapType GetEapMethodType(int index)
         {
-            DCEapType eaptype = 0;
+            DCEapType eaptype = DCEapType.DC_EapUnknown;
             index = index * 3;
             if ((index + 2) < eapMethodCount)
             {
@@ -251,7 +251,7 @@ namespace DCAppUI
             //security type
             switch (profile.authentication)
             {
-                case 0:
+                case DCAuthMethod.DC_Auth_Unknown:
                 case DCAuthMethod.OPEN:
                     {
                         OpenProfile();
@@ -760,7 +760,7 @@ namespace DCAppUI
                 case (int)authenticate.OPEN:
                     tempprofile.authentication = DCAuthMethod.OPEN;
                     break;
-                case 2: //WPA2-Enterprise
+                case (int)authenticate.WPA2: //WPA2-Enterprise
                     tempprofile.authentication = DCAuthMethod.WPA2_CCKM;
                     break;
                 case (int)authenticate.WPA2PSK:

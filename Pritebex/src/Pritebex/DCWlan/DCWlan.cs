@@ -165,7 +165,7 @@ namespace Pritebex.DCWlan
             this.strength = (DCSignalStrength)level;
             // Any bucket above 4 is folded into the top strength, so only values 0 to 4 ever reach
             // the enum cast unchanged.
-            if (level > 4)
+            if (level > (int)DCSignalStrength.DC_Signal_Excellant)
             {
                 this.strength = DCSignalStrength.DC_Signal_Excellant;
             }
