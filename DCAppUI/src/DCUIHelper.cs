@@ -1,4 +1,3 @@
-using System;
 using Pritebex.DCWlan;
 
 namespace DCAppUI
